@@ -1,0 +1,291 @@
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+using System;
+using System.Collections.Generic;
+using JalteVex.Class;
+using JalteVex.Student;
+using System.Data;
+using static JalteVex.ExpandableListAdapter;
+using System.Threading;
+using System.Timers;
+
+namespace JalteVex
+{
+    [ActivityAttribute(Label = "ADMStudentDetailsActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
+    public class ADM_StudentDetailsActivity : Activity
+    {
+        private ExpandableListAdapter listAdapter;
+        private ExpandableListView expListView;
+        private List<string> listDataHeader;
+        private Dictionary<string, List<string>> listDataChild;
+        private int previousGroup = -1;
+        private Handler dialogHandler = new dialogHandlerHelper();
+        private static ProgressDialog progress;
+        private clsAdminGernal objclsAdminGernal;
+        private clsGlobal objclsGlobal;
+        private List<Merchant> pClassName;
+        private int pClassID;
+        private DataTable TempDT;
+        private int pTotalBoy;
+        private int pTotalGirl;
+        private string pSearchCriteria="";
+        private string rpt_Criteria = "";
+        private ISharedPreferences prefs = global::Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
+        System.Timers.Timer timer = new System.Timers.Timer();
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.ADM_StudentDetailsLayout);
+            timer.Start();
+            timer.Interval = 1000 * 10;
+            timer.Elapsed += CheckConnection;
+            expListView = FindViewById<ExpandableListView>(Resource.Id.expandableListView);
+            ImageButton ibtnLogout = FindViewById<ImageButton>(Resource.Id.btnLogout);
+            Button btnFilter = FindViewById<Button>(Resource.Id.btnAdvanceSearch);
+            ibtnLogout.Click += delegate
+            {
+                objclsGlobal = new clsGlobal();
+                objclsGlobal.SetUserData1Details("", "");
+                // Saving Login Data
+                prefs = Android.App.Application.Context.GetSharedPreferences("PREF_NAME", FileCreationMode.Private);
+                ISharedPreferencesEditor editor = prefs.Edit();
+                editor.PutBoolean("REMEMBER", false);
+                editor.PutString("USER", "");
+                editor.PutString("PASS", "");
+                editor.Apply();
+                StartActivity(typeof(LoginActivity));
+            };
+            btnFilter.Click += delegate 
+            {
+                StartActivity(typeof(ADM_FilterStudentActivity));
+            };
+            objclsAdminGernal = new clsAdminGernal();
+            objclsGlobal = new clsGlobal();
+            // Show progress, load the data on a worker thread and dismiss
+            // the progress when the process has been completed.
+            ShowLoadingMessage();
+            new Thread(new ThreadStart(delegate
+            {
+                FillStudentDetails();                
+                HideLoadingMessage();
+            })).Start();
+            FnClickEvents();
+        }
+        private void FnClickEvents()
+        {
+            // Listview child click listener
+            expListView.ChildClick += (object sender, ExpandableListView.ChildClickEventArgs e) =>
+            {
+                return;
+            };
+            // Listview Group expanded listener
+            expListView.GroupExpand += (object sender, ExpandableListView.GroupExpandEventArgs e) =>
+            {
+                if (e.GroupPosition != previousGroup)
+                    expListView.CollapseGroup((int)previousGroup);
+                previousGroup = e.GroupPosition;
+            };
+
+            // Listview Group collasped listener
+            expListView.GroupCollapse += (object sender, ExpandableListView.GroupCollapseEventArgs e) =>
+            {
+                return;
+            };
+        }
+        private void FillStudentDetails()
+        {
+            TempDT = new DataTable();
+            objclsGlobal = new clsGlobal();
+
+            TextView tvTotalStudent = FindViewById<TextView>(Resource.Id.txtTotalStudent);
+            TextView tvTotalBoy = FindViewById<TextView>(Resource.Id.txtTotalBoys);
+            TextView tvTotalGirl = FindViewById<TextView>(Resource.Id.txtTotalGirls);
+
+            RunOnUiThread(() => 
+            {
+                tvTotalStudent.Text = "0";
+                tvTotalBoy.Text = "0";
+                tvTotalGirl.Text = "0";
+            });
+
+            listDataHeader = new List<string>();
+            listDataChild = new Dictionary<string, List<string>>();            
+
+            TempDT = objclsGlobal.GetDataTable(GetAdmTCQuery(), "My" + objclsGlobal.GetCurrentClientID().ToString());
+            if (TempDT != null && TempDT.Rows.Count > 0)
+            {
+                RunOnUiThread(() =>
+                {
+                    pTotalBoy = 0;
+                    pTotalGirl = 0;
+
+                    for (int i = 0; i < TempDT.Rows.Count; i++)
+                    {
+                        DataRow dr_EmpData = TempDT.Rows[i];
+                        listDataHeader.Add("S.R.No. :" + dr_EmpData["Scholar No"].ToString() + " (" + dr_EmpData["Student Name"].ToString() + ")");
+                        string pGender = "";
+                        if (dr_EmpData["cGender"].ToString() == "M")
+                        {
+                            pGender = "Male";
+                            pTotalBoy++;
+                        }
+                        else if (dr_EmpData["cGender"].ToString() == "F")
+                        {
+                            pGender = "Female";
+                            pTotalGirl++;
+                        }
+                        List<string> childItemList = new List<string>();
+
+                        childItemList.Add("Class : " + dr_EmpData["Curr. Class"].ToString());
+                        childItemList.Add("Gender : " + pGender);
+                        childItemList.Add("Father's Name : " + dr_EmpData["Father Name"].ToString());
+                        string pDOB = "N/A";
+                        if (dr_EmpData["DOB"] != null && dr_EmpData["DOB"].ToString() != "")
+                        {
+                            var d = Convert.ToDateTime(dr_EmpData["DOB"].ToString());
+                            d = d.Date;
+                            pDOB = d.ToString("dd-MMM-yyyy");
+                            if (pDOB.Trim() == "01-Jan-1900")
+                            {
+                                pDOB = "N/A";
+                            }
+                        }
+                        childItemList.Add("Date of Birth : " + pDOB);
+
+                        string pDOA = "N/A";
+                        if (dr_EmpData["DOA"] != null && dr_EmpData["DOA"].ToString() != "")
+                        {
+                            var d1 = Convert.ToDateTime(dr_EmpData["DOA"].ToString());
+                            d1 = d1.Date;
+                            pDOA = d1.ToString("dd-MMM-yyyy");
+                            if (pDOA.Trim() == "01-Jan-1900")
+                            {
+                                pDOA = "N/A";
+                            }
+                        }
+                        childItemList.Add("Date of Admision : " + pDOA);
+                        
+                        childItemList.Add("Mobile No. : " + dr_EmpData["Mobile No"].ToString());
+                        childItemList.Add("Address : " + dr_EmpData["Address"].ToString());
+
+                        listDataChild.Add(listDataHeader[i], childItemList);
+                    }
+                    listAdapter = new ExpandableListAdapter(this, listDataHeader, listDataChild);
+                    expListView.ChildClick += ExpListView_ChildClick;
+                    expListView.SetAdapter(listAdapter);
+                    tvTotalStudent.Text = TempDT.Rows.Count.ToString();
+                    tvTotalBoy.Text = pTotalBoy.ToString();
+                    tvTotalGirl.Text = pTotalGirl.ToString();
+                });   
+            }
+        }
+        private void ExpListView_ChildClick(object sender, ExpandableListView.ChildClickEventArgs e)
+        {
+            if (e.ChildPosition == 5)
+            {
+                string pMobile = (string)listAdapter.GetChild(e.GroupPosition, e.ChildPosition);
+                pMobile = pMobile.Replace("Mobile No. : ", "");
+                if (pMobile.Trim() != "" && pMobile.Length == 10)
+                {
+                    Android.Net.Uri number = Android.Net.Uri.Parse("tel:+91"+ pMobile);
+                    Intent callIntent = new Intent(Intent.ActionDial, number);
+                    this.StartActivity(callIntent);
+                }
+            }
+        }        
+        private void ShowLoadingMessage()
+        {
+            progress = new ProgressDialog(this);
+            progress.Indeterminate = true;
+            progress.SetProgressStyle(ProgressDialogStyle.Spinner);
+            progress.SetMessage("Please wait...");
+            progress.SetCancelable(false);
+            progress.Show();
+        }
+        private void HideLoadingMessage()
+        {
+            if (progress != null && progress.IsShowing)
+            {
+                dialogHandler.SendEmptyMessage(0);
+            }
+        }        
+        public override void OnBackPressed()
+        {
+            timer.Dispose();
+            timer.Stop();
+            StartActivity(typeof(ADM_Home_Act));
+        }
+        async void CheckConnection(object sender, ElapsedEventArgs e)
+        {
+            if (!clsGlobal.gfnc_CheckInternet())
+            {
+                RunOnUiThread(async () =>
+                {
+                    HideLoadingMessage();
+                    string myconn = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
+                    if ("OK" == myconn)
+                    {
+                        FinishAffinity();
+                        Java.Lang.JavaSystem.Exit(0);
+                    }
+                });
+            }
+        }
+        private string CriteriaString()
+        {
+            try
+            {
+                objclsGlobal = new clsGlobal();
+
+                string Order = " ORDER BY nClassLevelID,cClassName,cStudentName,cFatherName";
+                pSearchCriteria = " WHERE nStudentID > 0 AND nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " AND cSession='" + objclsGlobal.GetCurrentSession() + "' ";
+                string rpt_DateCriteria = "";
+                if (Intent.GetStringExtra("pSearchCriteria") != null)
+                {
+                    rpt_DateCriteria = Intent.GetStringExtra("pSearchCriteria");
+                    if (rpt_DateCriteria.Length > 0)
+                    {
+                        pSearchCriteria += rpt_DateCriteria;
+                    }
+                    else
+                    {
+                        pSearchCriteria += " AND ISNULL(cIsCanceled,0)=0 AND ISNULL(IsTCGiven,0)=0 ";
+                    }
+                }
+                else
+                {
+                    pSearchCriteria += " AND ISNULL(cIsCanceled,0)=0 AND ISNULL(IsTCGiven,0)=0 ";
+                }
+                return pSearchCriteria + Order;
+            }
+            catch (Exception) { return ""; }
+        }
+        private string GetAdmTCQuery()
+        {
+            string sqlSTR = string.Empty;
+            sqlSTR = CriteriaString();
+            if (sqlSTR == string.Empty)
+            {
+                return "";
+            }
+            string sqlQry = "SELECT nStudentInSessionID,cScholarNo AS [Scholar No],cStudentName AS [Student Name]," +
+                "cFatherName AS [Father Name],PermanentAddress AS [Address],cMobileNo AS [Mobile No],dAddmissionDate AS [DOA]" +
+                ",dDOB AS [DOB],cClassName AS [Curr. Class],ISNULL(cGender,'') AS cGender FROM GetStudentFullName" + sqlSTR;
+            return sqlQry;
+        }
+
+        public class dialogHandlerHelper : Handler
+        {
+            public override void HandleMessage(Android.OS.Message msg)
+            {
+                base.HandleMessage(msg);
+                progress.Dismiss();
+            }
+        }
+    }
+}
