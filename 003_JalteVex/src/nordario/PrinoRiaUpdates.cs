@@ -512,5 +512,1075 @@ namespace JalteVex.nordario {
         public void gfncDonation_APP_SVR_InsertDonorInfoAsync(long pClientID, string[] pDonorInfo) {
             this.gfncDonation_APP_SVR_InsertDonorInfoAsync(pClientID, pDonorInfo, null);
         }
+        
+        public void gfncDonation_APP_SVR_InsertDonorInfoAsync(long pClientID, string[] pDonorInfo, object userState) {
+            if ((this.gfncDonation_APP_SVR_InsertDonorInfoOperationCompleted == null)) {
+                this.gfncDonation_APP_SVR_InsertDonorInfoOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncDonation_APP_SVR_InsertDonorInfoOperationCompleted);
+            }
+            this.InvokeAsync("gfncDonation_APP_SVR_InsertDonorInfo", new object[] {
+                        pClientID,
+                        pDonorInfo}, this.gfncDonation_APP_SVR_InsertDonorInfoOperationCompleted, userState);
+        }
+        
+        private void OngfncDonation_APP_SVR_InsertDonorInfoOperationCompleted(object arg) {
+            if ((this.gfncDonation_APP_SVR_InsertDonorInfoCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncDonation_APP_SVR_InsertDonorInfoCompleted(this, new gfncDonation_APP_SVR_InsertDonorInfoCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalStudent", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalStudent(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalStudent", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalStudentAsync(string pUserName) {
+            this.gfncAPP_SVR_GetTotalStudentAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalStudentAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalStudentOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalStudentOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalStudentOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalStudent", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetTotalStudentOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalStudentOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalStudentCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalStudentCompleted(this, new gfncAPP_SVR_GetTotalStudentCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalBoys", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalBoys(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalBoys", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalBoysAsync(string pUserName) {
+            this.gfncAPP_SVR_GetTotalBoysAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalBoysAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalBoysOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalBoysOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalBoysOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalBoys", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetTotalBoysOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalBoysOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalBoysCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalBoysCompleted(this, new gfncAPP_SVR_GetTotalBoysCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalGirls", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalGirls(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalGirls", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalGirlsAsync(string pUserName) {
+            this.gfncAPP_SVR_GetTotalGirlsAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalGirlsAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalGirlsOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalGirlsOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalGirlsOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalGirls", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetTotalGirlsOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalGirlsOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalGirlsCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalGirlsCompleted(this, new gfncAPP_SVR_GetTotalGirlsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalEmployee(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalEmployee", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalEmployeeAsync(string pUserName) {
+            this.gfncAPP_SVR_GetTotalEmployeeAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalEmployeeAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalEmployeeOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalEmployeeOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalEmployeeOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalEmployee", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetTotalEmployeeOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalEmployeeOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalEmployeeCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalEmployeeCompleted(this, new gfncAPP_SVR_GetTotalEmployeeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployeeMale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalEmployeeMale(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalEmployeeMale", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalEmployeeMaleAsync(string pUserName) {
+            this.gfncAPP_SVR_GetTotalEmployeeMaleAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalEmployeeMaleAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalEmployeeMaleOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalEmployeeMaleOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalEmployeeMaleOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalEmployeeMale", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetTotalEmployeeMaleOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalEmployeeMaleOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalEmployeeMaleCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalEmployeeMaleCompleted(this, new gfncAPP_SVR_GetTotalEmployeeMaleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployeeFemale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalEmployeeFemale(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalEmployeeFemale", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalEmployeeFemaleAsync(string pUserName) {
+            this.gfncAPP_SVR_GetTotalEmployeeFemaleAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalEmployeeFemaleAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalEmployeeFemaleOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalEmployeeFemaleOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalEmployeeFemaleOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalEmployeeFemale", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetTotalEmployeeFemaleOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalEmployeeFemaleOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalEmployeeFemaleCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalEmployeeFemaleCompleted(this, new gfncAPP_SVR_GetTotalEmployeeFemaleCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTodayIncomeAndExpneses", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTodayIncomeAndExpneses(string pUserName, bool pIfIncome) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTodayIncomeAndExpneses", new object[] {
+                        pUserName,
+                        pIfIncome});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTodayIncomeAndExpnesesAsync(string pUserName, bool pIfIncome) {
+            this.gfncAPP_SVR_GetTodayIncomeAndExpnesesAsync(pUserName, pIfIncome, null);
+        }
+
+        public void gfncAPP_SVR_GetTodayIncomeAndExpnesesAsync(string pUserName, bool pIfIncome, object userState) {
+            if ((this.gfncAPP_SVR_GetTodayIncomeAndExpnesesOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTodayIncomeAndExpnesesOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTodayIncomeAndExpnesesOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTodayIncomeAndExpneses", new object[] {
+                        pUserName,
+                        pIfIncome}, this.gfncAPP_SVR_GetTodayIncomeAndExpnesesOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTodayIncomeAndExpnesesOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTodayIncomeAndExpnesesCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTodayIncomeAndExpnesesCompleted(this, new gfncAPP_SVR_GetTodayIncomeAndExpnesesCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidAsync(string pUserName) {
+            this.gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetEmployeeSalaryLastMonthPaidOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetEmployeeSalaryLastMonthPaidOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompleted(this, new gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTrial_OR_CashAndBankBook", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetTrial_OR_CashAndBankBook(string pUserName, int pCompanyID, string pBookName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTrial_OR_CashAndBankBook", new object[] {
+                        pUserName,
+                        pCompanyID,
+                        pBookName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTrial_OR_CashAndBankBookAsync(string pUserName, int pCompanyID, string pBookName) {
+            this.gfncAPP_SVR_GetTrial_OR_CashAndBankBookAsync(pUserName, pCompanyID, pBookName, null);
+        }
+
+        public void gfncAPP_SVR_GetTrial_OR_CashAndBankBookAsync(string pUserName, int pCompanyID, string pBookName, object userState) {
+            if ((this.gfncAPP_SVR_GetTrial_OR_CashAndBankBookOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTrial_OR_CashAndBankBookOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTrial_OR_CashAndBankBookOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTrial_OR_CashAndBankBook", new object[] {
+                        pUserName,
+                        pCompanyID,
+                        pBookName}, this.gfncAPP_SVR_GetTrial_OR_CashAndBankBookOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTrial_OR_CashAndBankBookOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompleted(this, new gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalCashBankBalance", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetTotalCashBankBalance(string pUserName, bool pIfCashBal) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetTotalCashBankBalance", new object[] {
+                        pUserName,
+                        pIfCashBal});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetTotalCashBankBalanceAsync(string pUserName, bool pIfCashBal) {
+            this.gfncAPP_SVR_GetTotalCashBankBalanceAsync(pUserName, pIfCashBal, null);
+        }
+
+        public void gfncAPP_SVR_GetTotalCashBankBalanceAsync(string pUserName, bool pIfCashBal, object userState) {
+            if ((this.gfncAPP_SVR_GetTotalCashBankBalanceOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetTotalCashBankBalanceOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetTotalCashBankBalanceOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetTotalCashBankBalance", new object[] {
+                        pUserName,
+                        pIfCashBal}, this.gfncAPP_SVR_GetTotalCashBankBalanceOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetTotalCashBankBalanceOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetTotalCashBankBalanceCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetTotalCashBankBalanceCompleted(this, new gfncAPP_SVR_GetTotalCashBankBalanceCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentFeeDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetStudentFeeDetail(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetStudentFeeDetail", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetStudentFeeDetailAsync(string pUserName) {
+            this.gfncAPP_SVR_GetStudentFeeDetailAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetStudentFeeDetailAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetStudentFeeDetailOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetStudentFeeDetailOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetStudentFeeDetailOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetStudentFeeDetail", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetStudentFeeDetailOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetStudentFeeDetailOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetStudentFeeDetailCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetStudentFeeDetailCompleted(this, new gfncAPP_SVR_GetStudentFeeDetailCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentCalendar", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetStudentCalendar(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetStudentCalendar", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetStudentCalendarAsync(string pUserName) {
+            this.gfncAPP_SVR_GetStudentCalendarAsync(pUserName, null);
+        }
+
+        public void gfncAPP_SVR_GetStudentCalendarAsync(string pUserName, object userState) {
+            if ((this.gfncAPP_SVR_GetStudentCalendarOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetStudentCalendarOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetStudentCalendarOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetStudentCalendar", new object[] {
+                        pUserName}, this.gfncAPP_SVR_GetStudentCalendarOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetStudentCalendarOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetStudentCalendarCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetStudentCalendarCompleted(this, new gfncAPP_SVR_GetStudentCalendarCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetDataTable", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetDataTable(string pStrSql, string pDBName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetDataTable", new object[] {
+                        pStrSql,
+                        pDBName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+
+        public void gfncAPP_SVR_GetDataTableAsync(string pStrSql, string pDBName) {
+            this.gfncAPP_SVR_GetDataTableAsync(pStrSql, pDBName, null);
+        }
+
+        public void gfncAPP_SVR_GetDataTableAsync(string pStrSql, string pDBName, object userState) {
+            if ((this.gfncAPP_SVR_GetDataTableOperationCompleted == null)) {
+                this.gfncAPP_SVR_GetDataTableOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_GetDataTableOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_GetDataTable", new object[] {
+                        pStrSql,
+                        pDBName}, this.gfncAPP_SVR_GetDataTableOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_GetDataTableOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_GetDataTableCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_GetDataTableCompleted(this, new gfncAPP_SVR_GetDataTableCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_TripleDESDecode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_TripleDESDecode(string value, string key) {
+            object[] results = this.Invoke("gfncAPP_SVR_TripleDESDecode", new object[] {
+                        value,
+                        key});
+            return ((string)(results[0]));
+        }
+
+        public void gfncAPP_SVR_TripleDESDecodeAsync(string value, string key) {
+            this.gfncAPP_SVR_TripleDESDecodeAsync(value, key, null);
+        }
+
+        public void gfncAPP_SVR_TripleDESDecodeAsync(string value, string key, object userState) {
+            if ((this.gfncAPP_SVR_TripleDESDecodeOperationCompleted == null)) {
+                this.gfncAPP_SVR_TripleDESDecodeOperationCompleted = new System.Threading.SendOrPostCallback(this.OngfncAPP_SVR_TripleDESDecodeOperationCompleted);
+            }
+            this.InvokeAsync("gfncAPP_SVR_TripleDESDecode", new object[] {
+                        value,
+                        key}, this.gfncAPP_SVR_TripleDESDecodeOperationCompleted, userState);
+        }
+
+        private void OngfncAPP_SVR_TripleDESDecodeOperationCompleted(object arg) {
+            if ((this.gfncAPP_SVR_TripleDESDecodeCompleted != null)) {
+                System.Web.Services.Protocols.InvokeCompletedEventArgs invokeArgs = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
+                this.gfncAPP_SVR_TripleDESDecodeCompleted(this, new gfncAPP_SVR_TripleDESDecodeCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+            }
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/CheckAPP_Version_Available", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool CheckAPP_Version_Available(string pPackageName, int pVersionCode) {
+            object[] results = this.Invoke("CheckAPP_Version_Available", new object[] {
+                        pPackageName,
+                        pVersionCode});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_CheckValidUserNew", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_CheckValidUserNew(string pUserName, string pPWD) {
+            object[] results = this.Invoke("gfncAPP_SVR_CheckValidUserNew", new object[] {
+                        pUserName,
+                        pPWD});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_CheckCampusValidUserNew", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_CheckCampusValidUserNew(string pUserName, string pPWD) {
+            object[] results = this.Invoke("gfncAPP_SVR_CheckCampusValidUserNew", new object[] {
+                        pUserName,
+                        pPWD});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetHRSalarySlipByMonth", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetHRSalarySlipByMonth(string pUserName, string pcMonth) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetHRSalarySlipByMonth", new object[] {
+                        pUserName,
+                        pcMonth});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetEmployeeProfile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetEmployeeProfile(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetEmployeeProfile", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetEmpPaySlipDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetEmpPaySlipDetail(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetEmpPaySlipDetail", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillClassTeacherClassName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillClassTeacherClassName(int pEmpID) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillClassTeacherClassName", new object[] {
+                        pEmpID});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillAllClassNameByTeacherID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillAllClassNameByTeacherID(int pEmpID) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillAllClassNameByTeacherID", new object[] {
+                        pEmpID});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudAttendaceAPP", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetStudAttendaceAPP(string pUserName, int pClassID, string pDate) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetStudAttendaceAPP", new object[] {
+                        pUserName,
+                        pClassID,
+                        pDate});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillExamNameAccordingToClassRBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillExamNameAccordingToClassRBSE(int pClassID, string pSession, int pCampusID) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillExamNameAccordingToClassRBSE", new object[] {
+                        pClassID,
+                        pSession,
+                        pCampusID});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillExamNameAccordingToClassCBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillExamNameAccordingToClassCBSE(int pClassID, string pSession, int pCampusID) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillExamNameAccordingToClassCBSE", new object[] {
+                        pClassID,
+                        pSession,
+                        pCampusID});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDRBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDRBSE(int pExamID, int pClassID, int pEmpID, int pCampusID, string pSession) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDRBSE", new object[] {
+                        pExamID,
+                        pClassID,
+                        pEmpID,
+                        pCampusID,
+                        pSession});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDCBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDCBSE(int pExamID, int pClassID, int pEmpID, int pCampusID, string pSession) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDCBSE", new object[] {
+                        pExamID,
+                        pClassID,
+                        pEmpID,
+                        pCampusID,
+                        pSession});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDRBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDRBSE(int pClassID, int pExamID, int pSubjectID, int pCampusID, string pSession) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDRBSE", new object[] {
+                        pClassID,
+                        pExamID,
+                        pSubjectID,
+                        pCampusID,
+                        pSession});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDCBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDCBSE(int pClassID, int pExamID, int pSubjectID, int pCampusID, string pSession) {
+            object[] results = this.Invoke("gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDCBSE", new object[] {
+                        pClassID,
+                        pExamID,
+                        pSubjectID,
+                        pCampusID,
+                        pSession});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfnc_IsMarksEntryClosedRBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfnc_IsMarksEntryClosedRBSE(string pUserName, int pExamGroupID, int pExamID) {
+            object[] results = this.Invoke("gfnc_IsMarksEntryClosedRBSE", new object[] {
+                        pUserName,
+                        pExamGroupID,
+                        pExamID});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfnc_IsMarksEntryClosedCBSE", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfnc_IsMarksEntryClosedCBSE(string pUserName, int pExamGroupID, int pExamID) {
+            object[] results = this.Invoke("gfnc_IsMarksEntryClosedCBSE", new object[] {
+                        pUserName,
+                        pExamGroupID,
+                        pExamID});
+            return ((bool)(results[0]));
+        }
+        
+        // END OF OPERATIONS
+    }
+    
+    public delegate void gfncDonation_APP_SVR_InsertDonorInfoCompletedEventHandler(object sender, gfncDonation_APP_SVR_InsertDonorInfoCompletedEventArgs e);
+    
+    public delegate void GetUpdateListCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void CheckVersionCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void CheckAPP_Version_AvailableCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void CheckVersionByClientIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void IsChannelPaymentGatwayAvailaleCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void GetMessageCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void GetDataByQueryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void GetDataSetByTableQueryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void GetSQLConnCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_SVR_GetFTPDetailsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void GetSingleStringValueByQueryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_SVR_GetdatatableCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_ExtractUserNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentProfileCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncGateway_SVR_CheckStudentExistsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetNotificationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetDiaryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_IsMarksEntryClosedRBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_IsMarksEntryClosedCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudAttendaceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudAttendaceAPPCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentSiblingsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetUnDeliverdNotificationCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_IsDemoClientCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetNotificationISDeliverdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetNotificationCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_UnReadNotificationCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetDiaryCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetCurrentSessionCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentNameByUserNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalStudentCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalStudentCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalBoysCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalBoysCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalGirlsCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalGirlsCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalEmployeeCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalEmployeeCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalEmployeeMaleCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalEmployeeMaleCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalEmployeeFemaleCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalEmployeeFemaleCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTodayIncomeAndExpnesesCompletedEventHandler(object sender, gfncAPP_SVR_GetTodayIncomeAndExpnesesCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompletedEventHandler(object sender, gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompletedEventHandler(object sender, gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetTotalCashBankBalanceCompletedEventHandler(object sender, gfncAPP_SVR_GetTotalCashBankBalanceCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentFeeDetailCompletedEventHandler(object sender, gfncAPP_SVR_GetStudentFeeDetailCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentCalendarCompletedEventHandler(object sender, gfncAPP_SVR_GetStudentCalendarCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetDataTableCompletedEventHandler(object sender, gfncAPP_SVR_GetDataTableCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_TripleDESDecodeCompletedEventHandler(object sender, gfncAPP_SVR_TripleDESDecodeCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_TripleDESEncodeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckRowCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_ExecuteQueryCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_UpdateE_Challan_BarCodeInDBCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_ExceuteSPGetTodayBalanceCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_DecompressCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetChanelAddressCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetChanelFirmNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetChanelProductNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetHRSalarySlipByMonthCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentLastExamDetailsCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentExamTimeTableCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetBoardNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentClassTestMarksDetailCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentExamMarksDetailCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentDueFeeDepositInCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentDueFeeFeeHeadByDepositInCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentLateFeeCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentAdvancePaidCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetStudentFeeDuesDetailCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_Sync_RestoreDBCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_Sync_RestoreDBWebCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetUN_PdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_UpdateLogOutStatusCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_SVR_ExecuteQueryByCmdCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckCampusValidUserNewCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckValidUserNewCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckIs_Header_FooterAvailableCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckValidUserCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckForgotPwdValidUserNewCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CheckForgotPwdValidUserCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetUserGenderCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetLastUpdatedaDateCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfn_SMSCountCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_CreateUserIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_Is_UserID_CreatedCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_UserChangePWDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_UserForgotChangePWDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillAcademicSubjectByStudentCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillAcademicChapterBySubjectIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillAcademicSubChapterByChapterIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetEmployeeNameByUserNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetEmployeeProfileCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetEmpPaySlipDetailCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetAdminProfileCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_GetAdminNameByUserNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillClassCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillTeacherClassLevelNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillTeacherClassNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillClassTeacherClassNameCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillAllClassNameByTeacherIDCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillTeacherClassAccordingToClassLevelCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamNameAccordingToClassRBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamNameAccordingToClassCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDRBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillTeacherExamSubjectAccordingClassIDCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDRBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamSubSubAccClassAndSubjectIDCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamGroupAccordingToClassCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamAccordingToGroupCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillTeacherExamSubjectAccordingExamIDCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillExamSubSubAccSubjectIDCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_FillNestedSubSubjectByAccRealationSubjectIDCBSECompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_Update_GCM_TokenCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_SendGCM_NotificationToStudentCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_SendGCM_NotificationToClassCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfncAPP_SVR_SendGCM_NotificationToAllCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    public delegate void gfnc_Is_ExamMarksCardAvailableCompletedEventHandler(object sender, System.ComponentModel.AsyncCompletedEventArgs e);
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalStudentCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalStudentCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalBoysCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalBoysCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalGirlsCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalGirlsCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalEmployeeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalEmployeeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalEmployeeMaleCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalEmployeeMaleCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalEmployeeFemaleCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalEmployeeFemaleCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTodayIncomeAndExpnesesCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTodayIncomeAndExpnesesCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetEmployeeSalaryLastMonthPaidCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTrial_OR_CashAndBankBookCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataTable Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataTable)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetTotalCashBankBalanceCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetTotalCashBankBalanceCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetStudentFeeDetailCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetStudentFeeDetailCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataTable Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataTable)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetStudentCalendarCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetStudentCalendarCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataTable Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataTable)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_GetDataTableCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_GetDataTableCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public System.Data.DataTable Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((System.Data.DataTable)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncAPP_SVR_TripleDESDecodeCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncAPP_SVR_TripleDESDecodeCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public string Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((string)(this.results[0]));
+            }
+        }
+    }
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Web.Services", "4.8.4084.0")]
+    [System.Diagnostics.DebuggerStepThroughAttribute()]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public partial class gfncDonation_APP_SVR_InsertDonorInfoCompletedEventArgs : System.ComponentModel.AsyncCompletedEventArgs {
+        
+        private object[] results;
+        
+        internal gfncDonation_APP_SVR_InsertDonorInfoCompletedEventArgs(object[] results, System.Exception exception, bool cancelled, object userState) : 
+                base(exception, cancelled, userState) {
+            this.results = results;
+        }
+        
+        public long Result {
+            get {
+                this.RaiseExceptionIfNecessary();
+                return ((long)(this.results[0]));
+            }
+        }
     }
 }

@@ -1,0 +1,8 @@
+using System.Data;
+
+namespace NorteNix.Datatypes.Grid.Data
+{
+    public class DSDataTable : DataTable
+    {
+    }
+}

@@ -1,0 +1,1 @@
+namespace RazorpayExample { class Program { static void Main() { } } }

@@ -1,0 +1,1 @@
+namespace AndroidHost { class Program { static void Main() { } } }

@@ -1,0 +1,1 @@
+namespace PrinoRiaUpdatesService { class Program { static void Main() { } } }
