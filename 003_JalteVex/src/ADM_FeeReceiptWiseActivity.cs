@@ -14,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Threading;
+using JalteVex.Class;
 
 namespace JalteVex
 {

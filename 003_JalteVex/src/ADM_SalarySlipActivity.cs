@@ -15,6 +15,7 @@ using System.Text;
 using Android.Graphics;
 using Android.Support.V4.Content;
 using System.Timers;
+using JalteVex.Class;
 
 namespace JalteVex
 {

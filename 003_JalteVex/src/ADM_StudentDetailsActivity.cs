@@ -7,7 +7,6 @@ using Android.Widget;
 using System;
 using System.Collections.Generic;
 using JalteVex.Class;
-using JalteVex.Student;
 using System.Data;
 using static JalteVex.ExpandableListAdapter;
 using System.Threading;

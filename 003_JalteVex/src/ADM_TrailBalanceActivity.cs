@@ -13,6 +13,7 @@ using Android.Preferences;
 using Android.Views;
 using static Android.Widget.AdapterView;
 using System.Collections.Generic;
+using JalteVex.Class;
 
 namespace JalteVex
 {

@@ -1,6 +1,6 @@
 using System;
 
-namespace JalteVex
+namespace JalteVex.Class
 {
     /// <summary>
     /// Serializable so instances can be passed whole; ToString returns ShopName so lists and

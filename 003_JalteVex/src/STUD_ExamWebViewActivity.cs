@@ -8,7 +8,6 @@ using Android.Util;
 using Android.Views;
 using Android.Webkit;
 using Android.Widget;
-using NorteNix.UI.Android.Controls;
 using Firebase.Messaging;
 using Java.Util;
 

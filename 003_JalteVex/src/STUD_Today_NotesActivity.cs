@@ -12,6 +12,7 @@ using Android.Widget;
 using System.Data;
 using Xamarin.Essentials;
 using System.Timers;
+using JalteVex.Class;
 
 namespace JalteVex
 {

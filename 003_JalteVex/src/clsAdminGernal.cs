@@ -111,6 +111,20 @@ namespace JalteVex
             return WebSer.gfncAPP_SVR_GetHRSalarySlipByMonth(objclsGlobal.GetUserData1Details("UID"), pcMonth);
         }
 
+        public bool IsUserIDCreated(string pUserType)
+        {
+            objclsGlobal = new clsGlobal();
+            WebSer = new nordario.PrinoRiaUpdates();
+            return WebSer.gfncAPP_SVR_Is_UserID_Created(objclsGlobal.GetUserData1Details("UID"), pUserType);
+        }
+
+        public int CreateUserID(string pUserType)
+        {
+            objclsGlobal = new clsGlobal();
+            WebSer = new nordario.PrinoRiaUpdates();
+            return WebSer.gfncAPP_SVR_CreateUserID(objclsGlobal.GetUserData1Details("UID"), pUserType);
+        }
+
         #endregion
     }
 }

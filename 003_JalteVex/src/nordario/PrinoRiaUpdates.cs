@@ -1055,7 +1055,230 @@ namespace JalteVex.nordario {
             return ((bool)(results[0]));
         }
         
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetSingleStringValueByQuery", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetSingleStringValueByQuery(string pStrSql, string pDBName) {
+            object[] results = this.Invoke("GetSingleStringValueByQuery", new object[] {
+                        pStrSql,
+                        pDBName});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_ExecuteQuery", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_ExecuteQuery(string pStrSql, string pDBName) {
+            object[] results = this.Invoke("gfncAPP_SVR_ExecuteQuery", new object[] {
+                        pStrSql,
+                        pDBName});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_TripleDESEncode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_TripleDESEncode(string value, string key) {
+            object[] results = this.Invoke("gfncAPP_SVR_TripleDESEncode", new object[] {
+                        value,
+                        key});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_IsDemoClient", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_IsDemoClient(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_IsDemoClient", new object[] {
+                        pUserName});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_UserChangePWD", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_UserChangePWD(string pUserName, string pOldPWD, string pNewPWD) {
+            object[] results = this.Invoke("gfncAPP_SVR_UserChangePWD", new object[] {
+                        pUserName,
+                        pOldPWD,
+                        pNewPWD});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_UserForgotChangePWD", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_UserForgotChangePWD(string pUserName, string pMobileNo, string pNewPWD) {
+            object[] results = this.Invoke("gfncAPP_SVR_UserForgotChangePWD", new object[] {
+                        pUserName,
+                        pMobileNo,
+                        pNewPWD});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_CheckForgotPwdValidUserNew", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_CheckForgotPwdValidUserNew(string pUserName, string pMobileNo) {
+            object[] results = this.Invoke("gfncAPP_SVR_CheckForgotPwdValidUserNew", new object[] {
+                        pUserName,
+                        pMobileNo});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_Update_GCM_Token", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_Update_GCM_Token(string pUserName, string pToken) {
+            object[] results = this.Invoke("gfncAPP_SVR_Update_GCM_Token", new object[] {
+                        pUserName,
+                        pToken});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetBoardName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetBoardName(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetBoardName", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfnc_SVR_GetFTPDetails", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfnc_SVR_GetFTPDetails(string pUserName) {
+            object[] results = this.Invoke("gfnc_SVR_GetFTPDetails", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_CheckIs_Header_FooterAvailable", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_CheckIs_Header_FooterAvailable(string pMenuCode, int pType) {
+            object[] results = this.Invoke("gfncAPP_SVR_CheckIs_Header_FooterAvailable", new object[] {
+                        pMenuCode,
+                        pType});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfn_SMSCount", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int gfn_SMSCount(string pMessage, int pNoOfContacts) {
+            object[] results = this.Invoke("gfn_SMSCount", new object[] {
+                        pMessage,
+                        pNoOfContacts});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetCurrentSession", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_GetCurrentSession(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetCurrentSession", new object[] {
+                        pUserName});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_ExtractUserName", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string gfncAPP_SVR_ExtractUserName(string pUserName, string pPart) {
+            object[] results = this.Invoke("gfncAPP_SVR_ExtractUserName", new object[] {
+                        pUserName,
+                        pPart});
+            return ((string)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfnc_SVR_ExecuteQueryByCmd", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfnc_SVR_ExecuteQueryByCmd(string pStrSql, string pDBName, string[] pParams) {
+            object[] results = this.Invoke("gfnc_SVR_ExecuteQueryByCmd", new object[] {
+                        pStrSql,
+                        pDBName,
+                        pParams});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentProfile", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetStudentProfile(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetStudentProfile", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetDiary", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetDiary(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetDiary", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentExamMarksDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetStudentExamMarksDetail(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetStudentExamMarksDetail", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentExamTimeTable", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetStudentExamTimeTable(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetStudentExamTimeTable", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_SendGCM_NotificationToAll", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_SendGCM_NotificationToAll(string pUserName, string pTitle, string pMessage, string pNotifyType) {
+            object[] results = this.Invoke("gfncAPP_SVR_SendGCM_NotificationToAll", new object[] {
+                        pUserName,
+                        pTitle,
+                        pMessage,
+                        pNotifyType});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_SendGCM_NotificationToClass", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_SendGCM_NotificationToClass(string pUserName, string pClassIDs, string pTitle, string pMessage, string pNotifyType) {
+            object[] results = this.Invoke("gfncAPP_SVR_SendGCM_NotificationToClass", new object[] {
+                        pUserName,
+                        pClassIDs,
+                        pTitle,
+                        pMessage,
+                        pNotifyType});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_SendGCM_NotificationToStudent", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_SendGCM_NotificationToStudent(string pUserName, string pStudSessionIDs, string pTitle, string pMessage, string pNotifyType) {
+            object[] results = this.Invoke("gfncAPP_SVR_SendGCM_NotificationToStudent", new object[] {
+                        pUserName,
+                        pStudSessionIDs,
+                        pTitle,
+                        pMessage,
+                        pNotifyType});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_Is_UserID_Created", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_Is_UserID_Created(string pUserName, string pUserType) {
+            object[] results = this.Invoke("gfncAPP_SVR_Is_UserID_Created", new object[] {
+                        pUserName,
+                        pUserType});
+            return ((bool)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_CreateUserID", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public int gfncAPP_SVR_CreateUserID(string pUserName, string pUserType) {
+            object[] results = this.Invoke("gfncAPP_SVR_CreateUserID", new object[] {
+                        pUserName,
+                        pUserType});
+            return ((int)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetNotification", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public System.Data.DataTable gfncAPP_SVR_GetNotification(string pUserName) {
+            object[] results = this.Invoke("gfncAPP_SVR_GetNotification", new object[] {
+                        pUserName});
+            return ((System.Data.DataTable)(results[0]));
+        }
+        
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_LinkCampusDevice", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public bool gfncAPP_SVR_LinkCampusDevice(string pUserName, string pQRCode) {
+            object[] results = this.Invoke("gfncAPP_SVR_LinkCampusDevice", new object[] {
+                        pUserName,
+                        pQRCode});
+            return ((bool)(results[0]));
+        }
+        
         // END OF OPERATIONS
+        private bool IsLocalFileSystemWebService(string url) {
+            if (((url == null) 
+                        || (url == string.Empty))) {
+                return false;
+            }
+            System.Uri wsUri = new System.Uri(url);
+            if (((wsUri.Port >= 1024) 
+                        && (string.Compare(wsUri.Host, "localHost", System.StringComparison.OrdinalIgnoreCase) == 0))) {
+                return true;
+            }
+            return false;
+        }
+        
     }
     
     public delegate void gfncDonation_APP_SVR_InsertDonorInfoCompletedEventHandler(object sender, gfncDonation_APP_SVR_InsertDonorInfoCompletedEventArgs e);

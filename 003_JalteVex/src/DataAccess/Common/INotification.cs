@@ -1,0 +1,7 @@
+namespace JalteVex.DataAccess.Common
+{
+    public interface INotification
+    {
+        void CreateNotification(string NotifyType, string title, string message);
+    }
+}

@@ -1,0 +1,129 @@
+using System.Timers;
+using System.Web;
+using Android.App;
+using Android.Content;
+using Android.OS;
+using Android.Runtime;
+using Android.Widget;
+
+namespace JalteVex
+{
+    [Activity(Label = "QR_Scanner_Activity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
+    public class QR_Scanner_Activity : Activity
+    {
+        public static int QRSCAN_RESULTCODE = 2;
+        static ProgressDialog progress;
+        private Handler dialogHandler = new dialogHandlerHelper();
+        clsGlobal objclsGlobal;
+        ISharedPreferences prefs;
+        Timer timer = new Timer();
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            base.OnCreate(savedInstanceState);
+            SetContentView(Resource.Layout.QR_Scanner);
+
+            timer.Start();
+            timer.Interval = 10000;
+            timer.Elapsed += CheckConnection;
+
+            prefs = Application.Context.GetSharedPreferences("PREF_NAME", FileCreationMode.Private);
+            FindViewById<TextView>(Resource.Id.txtHeading).Text = "Scan the QR code shown by the campus software to link this device.";
+            FindViewById<Button>(Resource.Id.btnScan).Click += delegate { OpenScanner(); };
+            OpenScanner();
+        }
+
+        private void OpenScanner()
+        {
+            Intent intent = new Intent("com.google.zxing.client.android.SCAN");
+            intent.PutExtra("SCAN_MODE", "QR_CODE_MODE");
+            StartActivityForResult(intent, QRSCAN_RESULTCODE);
+        }
+
+        protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
+        {
+            if (requestCode != QRSCAN_RESULTCODE || resultCode != Result.Ok || data == null)
+            {
+                return;
+            }
+            string pQRCode = data.GetStringExtra("SCAN_RESULT");
+            string pUser = prefs.GetString("USER", "");
+            string pPass = prefs.GetString("PASS", "");
+
+            ShowLoadingMessage();
+            new System.Threading.Thread(() =>
+            {
+                bool IsLinked = new nordario.PrinoRiaUpdates().gfncAPP_SVR_LinkCampusDevice(pUser.ToUpper(), pQRCode);
+                HideLoadingMessage();
+                RunOnUiThread(async () =>
+                {
+                    if (!IsLinked)
+                    {
+                        await clsGlobal.DialogMSG(this, "Scan failed", "QR code is not valid for this user, please scan again.", "OK", "", true);
+                        return;
+                    }
+                    objclsGlobal = new clsGlobal();
+                    string Link1 = objclsGlobal.TripleDESEncode(pUser.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
+                    string Link2 = objclsGlobal.TripleDESEncode(pPass.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
+
+                    timer.Dispose();
+                    timer.Stop();
+
+                    Intent profileIntent = new Intent(this, typeof(wvOnlineSoftwareActivity));
+                    profileIntent.PutExtra("pWebURL", "http://203.0.113.10/DirectLogin.aspx?key1=" + HttpUtility.UrlEncode(Link1) + "&key2=" + HttpUtility.UrlEncode(Link2));
+                    StartActivity(profileIntent);
+                });
+            }).Start();
+        }
+
+        public override void OnBackPressed()
+        {
+            timer.Dispose();
+            timer.Stop();
+            StartActivity(typeof(LoginActivity));
+        }
+
+        private async void CheckConnection(object sender, ElapsedEventArgs e)
+        {
+            if (clsGlobal.gfnc_CheckInternet() == false)
+            {
+                RunOnUiThread(async () =>
+                {
+                    HideLoadingMessage();
+                    if ("OK" == await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true))
+                    {
+                        FinishAffinity();
+                        Java.Lang.JavaSystem.Exit(0);
+                    }
+                });
+            }
+        }
+
+        private void ShowLoadingMessage()
+        {
+            progress = new ProgressDialog(this);
+            progress.Indeterminate = true;
+            progress.SetProgressStyle(ProgressDialogStyle.Spinner);
+            progress.SetMessage("Please wait...");
+            progress.SetCancelable(false);
+            progress.Show();
+        }
+
+        private void HideLoadingMessage()
+        {
+            if (progress != null && progress.IsShowing)
+            {
+                dialogHandler.SendEmptyMessage(0);
+            }
+        }
+
+        public class dialogHandlerHelper : Handler
+        {
+            public override void HandleMessage(Message msg)
+            {
+                base.HandleMessage(msg);
+                progress.Dismiss();
+            }
+        }
+    }
+}

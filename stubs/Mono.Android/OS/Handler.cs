@@ -1,0 +1,88 @@
+// Stand-in for Android.OS.Handler, Message, Build and Java.Lang.Thread/JavaSystem: work posted to the host's UI thread.
+using System;
+using System.Threading;
+using Android.App;
+
+namespace Android.OS
+{
+    public partial class Message : Java.Lang.Object
+    {
+        public int What;
+        public Java.Lang.Object Obj;
+        public int Arg1, Arg2;
+    }
+
+    public partial class Handler : Java.Lang.Object
+    {
+        readonly Device device = Device.Current;
+        public Handler() { }
+        public Handler(Looper looper) { }
+
+        public virtual void HandleMessage(Message msg) { }
+        public bool SendEmptyMessage(int what) => Post(() => HandleMessage(new Message { What = what }));
+        public bool SendMessage(Message msg) => Post(() => HandleMessage(msg));
+        public bool Post(Action action) { device.Post(action); return true; }
+
+        // A delay up to 5 s counts as work that keeps the app busy; a longer one is a timer.
+        public bool PostDelayed(Action action, long delayMillis)
+        {
+            bool soon = delayMillis <= 5000;
+            if (soon) Interlocked.Increment(ref device.Busy);
+            var t = new Timer(_ => device.Post(() => { if (soon) Interlocked.Decrement(ref device.Busy); action(); }));
+            t.Change(delayMillis, Timeout.Infinite);
+            return true;
+        }
+    }
+
+    public sealed partial class Looper : Java.Lang.Object
+    {
+        public static Looper MainLooper { get; } = new Looper();
+        public static Looper MyLooper() => MainLooper;
+    }
+
+    public enum BuildVersionCodes { Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29 }
+
+    public static partial class Build
+    {
+        public static partial class VERSION
+        {
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
+            public static string Release => "10";
+        }
+        public static string Model => "AndroidHost";
+        public static string Manufacturer => "AndroidHost";
+    }
+}
+
+namespace Java.Lang
+{
+    public partial interface IRunnable { void Run(); }
+
+    public partial class Thread : Object
+    {
+        readonly Action run;
+        readonly Device device = Device.Current;
+        public Thread(Action run) { this.run = run; }
+        public Thread(IRunnable runnable) { run = runnable.Run; }
+
+        public void Start()
+        {
+            Interlocked.Increment(ref device.Busy);
+            new System.Threading.Thread(() =>
+            {
+                try { run(); }
+                catch (System.Exception e) { device.Log.Add("crash: " + e); }
+                finally { Interlocked.Decrement(ref device.Busy); }
+            }) { IsBackground = true }.Start();
+        }
+
+        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
+    }
+
+    public static partial class JavaSystem
+    {
+        // Ends the app, not the process: the host sees Device.Exited.
+        public static void Exit(int status) => Device.Current?.Exit();
+        public static long CurrentTimeMillis() => DateTimeOffset.Now.ToUnixTimeMilliseconds();
+    }
+}

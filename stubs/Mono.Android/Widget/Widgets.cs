@@ -1,0 +1,217 @@
+// Stand-in for Android.Widget views: text, checked state, enabled state; a RadioGroup keeps one button checked.
+using System;
+using System.Linq;
+using Android.Content;
+using Android.Graphics;
+using Android.Views;
+
+namespace Android.Widget
+{
+    public enum Orientation { Horizontal = 0, Vertical = 1 }
+
+    public partial class TextView : View
+    {
+        string text = "";
+        public TextView(Context context) : base(context) { }
+        public virtual string Text
+        {
+            get => text;
+            set { var old = text; text = value ?? ""; if (old != text) TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text)); }
+        }
+        public string Hint { get; set; }
+        public float TextSize { get; set; }
+        public GravityFlags Gravity { get; set; }
+        public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
+        public void SetText(string value, BufferType type) => Text = value;
+        public void SetTextColor(Color color) { }
+        public void SetTypeface(Typeface tf, TypefaceStyle style) { }
+        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = size;
+        public void Append(string value) => Text += value;
+        public Android.Text.Util.MatchOptions AutoLinkMask { get; set; }
+        public bool LinksClickable { get; set; }
+        public void SetLinkTextColor(Color color) { }
+        internal override string Text0 => Text;
+        public enum BufferType { Normal, Spannable, Editable }
+    }
+
+    public partial class EditText : TextView
+    {
+        public EditText(Context context) : base(context) { }
+        public Android.Text.InputTypes InputType { get; set; }
+        public void SetSelection(int index) { }
+    }
+
+    public partial class Button : TextView { public Button(Context context) : base(context) { Clickable = true; } }
+
+    public partial class CompoundButton : Button
+    {
+        bool isChecked;
+        public CompoundButton(Context context) : base(context) { }
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+        public virtual bool Checked
+        {
+            get => isChecked;
+            set
+            {
+                if (isChecked == value) return;
+                isChecked = value;
+                if (value && Parent is RadioGroup g) g.OnChildChecked(this);
+                CheckedChange?.Invoke(this, new CheckedChangeEventArgs(value));
+            }
+        }
+        public void Toggle() => Checked = !Checked;
+        public override bool PerformClick()
+        {
+            if (!Enabled) return false;
+            if (this is RadioButton) Checked = true; else Toggle();
+            return base.PerformClick();
+        }
+        internal override string State() => (Checked ? " (checked)" : "") + base.State();
+
+        public partial class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(bool isChecked) { IsChecked = isChecked; }
+            public bool IsChecked { get; }
+        }
+    }
+
+    public partial class CheckBox : CompoundButton { public CheckBox(Context context) : base(context) { } }
+    public partial class RadioButton : CompoundButton { public RadioButton(Context context) : base(context) { } }
+    public partial class Switch : CompoundButton { public Switch(Context context) : base(context) { } }
+
+    public partial class CheckedTextView : TextView
+    {
+        public CheckedTextView(Context context) : base(context) { }
+        public bool Checked { get; set; }
+    }
+
+    public partial class LinearLayout : ViewGroup
+    {
+        public LinearLayout(Context context) : base(context) { }
+        public Orientation Orientation { get; set; }
+        public new partial class LayoutParams : MarginLayoutParams
+        {
+            public LayoutParams(int width, int height) : base(width, height) { }
+            public LayoutParams(int width, int height, float weight) : base(width, height) { }
+            public GravityFlags Gravity { get; set; }
+        }
+    }
+
+    public partial class RadioGroup : LinearLayout
+    {
+        public RadioGroup(Context context) : base(context) { }
+        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+        public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(r => r.Checked)?.Id ?? -1;
+        public void Check(int id) { if (FindViewById(id) is RadioButton r) r.Checked = true; }
+        public void ClearCheck() { foreach (var r in Children.OfType<RadioButton>()) r.Checked = false; }
+
+        internal void OnChildChecked(CompoundButton on)
+        {
+            foreach (var r in Children.OfType<CompoundButton>().Where(r => r != on && r.Checked)) r.Checked = false;
+            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(on.Id));
+        }
+
+        public partial class CheckedChangeEventArgs : EventArgs
+        {
+            public CheckedChangeEventArgs(int checkedId) { CheckedId = checkedId; }
+            public int CheckedId { get; }
+        }
+    }
+
+    public partial class FrameLayout : ViewGroup
+    {
+        public FrameLayout(Context context) : base(context) { }
+        public new partial class LayoutParams : MarginLayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
+    }
+
+    public partial class RelativeLayout : ViewGroup
+    {
+        public RelativeLayout(Context context) : base(context) { }
+        public new partial class LayoutParams : MarginLayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
+    }
+
+    public partial class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
+    public partial class HorizontalScrollView : FrameLayout { public HorizontalScrollView(Context context) : base(context) { } }
+    public partial class TableLayout : LinearLayout { public TableLayout(Context context) : base(context) { } }
+    public partial class TableRow : LinearLayout { public TableRow(Context context) : base(context) { } }
+
+    public partial class ImageView : View
+    {
+        public ImageView(Context context) : base(context) { }
+        public void SetImageResource(int resId) { }
+        public void SetImageBitmap(Bitmap bm) { }
+        public void SetScaleType(ScaleType type) { }
+        public enum ScaleType { FitXy, CenterCrop, FitCenter }
+    }
+
+    public partial class ImageButton : ImageView { public ImageButton(Context context) : base(context) { Clickable = true; } }
+
+    public partial class ProgressBar : View
+    {
+        public ProgressBar(Context context) : base(context) { }
+        public int Progress { get; set; }
+        public int Max { get; set; } = 100;
+        public bool Indeterminate { get; set; }
+    }
+
+    public enum ToastLength { Short = 0, Long = 1 }
+
+    public partial class Toast : Java.Lang.Object
+    {
+        readonly string text;
+        Toast(string text) { this.text = text; }
+        public static Toast MakeText(Context context, string text, ToastLength duration) => new Toast(text);
+        public void Show() { var d = App.Device.Current; lock (d.Toasts) d.Toasts.Add(text); }
+    }
+}
+
+namespace Android.Text
+{
+    public partial class TextChangedEventArgs : EventArgs
+    {
+        public TextChangedEventArgs(string text) { Text = text; }
+        public string Text { get; }
+    }
+    [Flags] public enum InputTypes { ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextVariationPassword = 128, NumberVariationPassword = 16 }
+}
+
+namespace Android.Text.Util
+{
+    [Flags] public enum MatchOptions { WebUrls = 1, EmailAddresses = 2, PhoneNumbers = 4, All = 15 }
+}
+
+namespace Android.Util
+{
+    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
+    public static partial class Log
+    {
+        public static int Debug(string tag, string msg) => 0;
+        public static int Info(string tag, string msg) => 0;
+        public static int Error(string tag, string msg) => 0;
+    }
+}
+
+namespace Android.Graphics
+{
+    public partial struct Color
+    {
+        public int ToArgb() => argb;
+        readonly int argb;
+        public Color(int argb) { this.argb = argb; }
+        public static Color Argb(int a, int r, int g, int b) => new Color(a << 24 | r << 16 | g << 8 | b);
+        public static Color Rgb(int r, int g, int b) => Argb(255, r, g, b);
+        public static Color ParseColor(string s) => new Color((int)Convert.ToUInt32(s.TrimStart('#').PadLeft(8, 'F'), 16));
+        public static Color Black => Rgb(0, 0, 0);
+        public static Color White => Rgb(255, 255, 255);
+        public static Color Red => Rgb(255, 0, 0);
+        public static Color Blue => Rgb(0, 0, 255);
+        public static Color Gray => Rgb(128, 128, 128);
+        public static Color Maroon => Rgb(128, 0, 0);
+        public static Color Green => Rgb(0, 128, 0);
+        public static Color Transparent => new Color(0);
+    }
+
+    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+    public partial class Typeface : Java.Lang.Object { public static Typeface Default { get; } = new Typeface(); }
+    public partial class Bitmap : Java.Lang.Object { }
+}
