@@ -150,7 +150,7 @@ namespace JalteVex
                     return;
                 }
                 int iCntPart = pMobileNosS.Length / 100, iCntJ = 0;
-                for (int i = 0; i <= iCntPart; i++)
+                for (int i = 0; i <= iCntPart && iCntJ < pMobileNosS.Length; i++)
                 {
                     icnt = 0;
                     for (int j = iCntJ; j < pMobileNosS.Length; j++)
@@ -169,7 +169,7 @@ namespace JalteVex
                                     clsGlobal.gnSMS_Cr_Allot = objclsGlobal.gfnc_GetSMS_Cr_Allot();
                                     int iSMSCounts = clsGlobal.gfn_SMSCount(etxMsg.Text.ToString(), icnt);
 
-                                    if (clsGlobal.gnSMS_Cr >= icnt)
+                                    if (clsGlobal.gnSMS_Cr >= iSMSCounts)
                                     {
                                         objclsSendSMS = new clsSendSMS();
                                         objclsSendSMS.SendMessage(Mobilenos, pTemplateString + etxMsg.Text.ToString(), iSMSCounts);
@@ -193,7 +193,7 @@ namespace JalteVex
                     clsGlobal.gnSMS_Cr = objclsGlobal.gfnc_GetSMS_Cr();
                     clsGlobal.gnSMS_Cr_Allot = objclsGlobal.gfnc_GetSMS_Cr_Allot();
                     int iSMSCounts = clsGlobal.gfn_SMSCount(etxMsg.Text.ToString(), icnt);
-                    if (clsGlobal.gnSMS_Cr >= icnt)
+                    if (clsGlobal.gnSMS_Cr >= iSMSCounts)
                     {
                         objclsSendSMS = new clsSendSMS();
                         objclsSendSMS.SendMessage(Mobilenos, pTemplateString + etxMsg.Text.ToString(), iSMSCounts);

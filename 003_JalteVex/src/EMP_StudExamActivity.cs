@@ -77,7 +77,12 @@ namespace JalteVex
                     pSubSubjectID = (int)pSubSubject[0].MerchantId;
                 }, () => spinnerSubSubject.Adapter = Adapter(pSubSubject));
             };
-            spinnerSubSubject.ItemSelected += (sender, e) => pSubSubjectID = (int)pSubSubject[e.Position].MerchantId;
+            spinnerSubSubject.ItemSelected += (sender, e) =>
+            {
+                pSubSubjectID = (int)pSubSubject[e.Position].MerchantId;
+                pStudents.ForEach(m => m.ShopNameValue3 = "");
+                ShowStudents(0);
+            };
             lvStudents.ItemClick += (sender, e) => ShowStudents(e.Position);
 
             Button btnSetMarks = FindViewById<Button>(Resource.Id.btnSetMarks);

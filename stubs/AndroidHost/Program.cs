@@ -33,6 +33,7 @@ namespace AndroidHost
                 if (line.Trim() == "quit") break;
             }
             host.Stop();
+            Environment.Exit(0);   // threads that the app left behind end with the host
             return 0;
         }
     }

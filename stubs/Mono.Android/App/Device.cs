@@ -42,6 +42,7 @@ namespace Android.App
             SharedPreferences.Forget();
             Current = this;
             App = new Application();
+            if (Interlocked.Exchange(ref hooked, 1) == 0) HookCrashes();
             UiThread = new Thread(Loop) { IsBackground = true, Name = "main" };
             UiThread.Start();
         }
@@ -52,13 +53,41 @@ namespace Android.App
             foreach (var a in queue.GetConsumingEnumerable())
             {
                 Interlocked.Increment(ref running);
-                try { if (!Exited) a(); }
-                catch (Exception e) { Log.Add("crash: " + e); }
+                try { a(); }
+                catch (Exception e) { Crash(e); }
                 finally { lastWork = DateTime.Now; Interlocked.Decrement(ref running); }
             }
         }
 
-        public void Post(Action a) { lastWork = DateTime.Now; if (!queue.IsAddingCompleted) queue.Add(a); }
+        // App work is dropped once the app has exited; the host's own work (Run) still runs.
+        static int hooked;
+
+        // Runs before any handler already there (a test runner's would end the process).
+        static void HookCrashes()
+        {
+            UnhandledExceptionEventHandler h = (s, e) =>
+            {
+                if (Current == null) return;
+                Current.Crash(e.ExceptionObject as Exception);
+                // The app's thread stops here; the runtime would otherwise end the host's process.
+                Thread.CurrentThread.IsBackground = true;
+                Thread.CurrentThread.Suspend();
+            };
+            var f = typeof(AppDomain).GetField("UnhandledException", BindingFlags.Instance | BindingFlags.NonPublic);
+            if (f == null) AppDomain.CurrentDomain.UnhandledException += h;
+            else f.SetValue(AppDomain.CurrentDomain, Delegate.Combine(h, (Delegate)f.GetValue(AppDomain.CurrentDomain)));
+        }
+
+        // An exception that escapes the app's code ends the app, as Android does.
+        void Crash(Exception e)
+        {
+            lock (Log) Log.Add("crash: " + e);
+            Exit();
+        }
+
+        public void Post(Action a) => Enqueue(() => { if (!Exited) a(); });
+
+        void Enqueue(Action a) { lastWork = DateTime.Now; try { queue.Add(a); } catch (InvalidOperationException) { } }
 
         public bool OnUiThread => Thread.CurrentThread == UiThread;
 
@@ -67,8 +96,8 @@ namespace Android.App
         {
             if (OnUiThread) { a(); return; }
             var done = new ManualResetEventSlim();
-            Post(() => { try { a(); } finally { done.Set(); } });
-            done.Wait();
+            Enqueue(() => { try { a(); } finally { done.Set(); } });
+            if (!queue.IsAddingCompleted) done.Wait();
         }
 
         // Idle: queue empty and no UI work for a short time, no app thread, no progress dialog showing.

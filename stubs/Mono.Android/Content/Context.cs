@@ -39,7 +39,9 @@ namespace Android.Content
             LayoutInflaterService = "layout_inflater", InputMethodService = "input_method", TelephonyService = "phone";
 
         public virtual Context ApplicationContext => Android.App.Application.Context;
-        public virtual string PackageName => Android.App.Device.Current.AppAssembly.GetName().Name.ToLowerInvariant();
+        // The package that the app's manifest names.
+        public virtual string PackageName =>
+            System.Text.RegularExpressions.Regex.Match(Android.App.Device.Current?.ReadResource("Properties/AndroidManifest.xml") ?? "", "package=\"([^\"]+)\"").Groups[1].Value;
         public Android.App.Device Device => Android.App.Device.Current;
 
         public virtual Java.Lang.Object GetSystemService(string name)

@@ -71,7 +71,6 @@ namespace Java.Lang
             new System.Threading.Thread(() =>
             {
                 try { run(); }
-                catch (System.Exception e) { device.Log.Add("crash: " + e); }
                 finally { Interlocked.Decrement(ref device.Busy); }
             }) { IsBackground = true }.Start();
         }
