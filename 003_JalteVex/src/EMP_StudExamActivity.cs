@@ -28,7 +28,6 @@ namespace JalteVex
             base.OnCreate(savedInstanceState);
             SetContentAndWatch(Resource.Layout.EMP_StudExamLayout);
 
-            FindViewById<TextView>(Resource.Id.txtBoard).Text = "Marks Entry (" + (IsCBSE ? "CBSE" : "RBSE") + ")";
             Spinner spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerClass);
             Spinner spinnerExam = FindViewById<Spinner>(Resource.Id.spinnerExam);
             Spinner spinnerSubject = FindViewById<Spinner>(Resource.Id.spinnerSubject);
@@ -153,7 +152,7 @@ namespace JalteVex
         List<Merchant> WithSelect(string pList, int pWidth = 2)
         {
             List<Merchant> pItems = GetListBySplit(pList, pWidth);
-            pItems.Insert(0, new Merchant { MerchantId = 0, ShopName = "-- Select --", ShopNameValue2 = "0" });
+            pItems.Insert(0, new Merchant { MerchantId = 0, ShopName = "-- Select --" });
             return pItems;
         }
 

@@ -1,4 +1,4 @@
-// PrinoRiaUpdates operations of the employee screens (clsEmployeeGernal): profile, pay slips, the teacher's classes, attendance list, exam lists, marks entry closed.
+// PrinoRiaUpdates operations of clsEmployeeGernal: profile, pay slips, the teacher's classes, attendance list, exam lists, marks entry closed.
 using System;
 using System.Data;
 using System.Linq;
@@ -10,7 +10,7 @@ namespace PrinoRiaUpdatesService
         // A list as the app splits it: every field of every row joined by !@SPLTID@! ("" for none).
         static string SplitList(DataTable t) => string.Join("!@SPLTID@!", t.Rows.Cast<DataRow>().SelectMany(r => r.ItemArray.Select(x => Convert.ToString(x, Inv))));
 
-        // The school database of a campus / of an employee (all clients share one file, so the lookup may run from the main one).
+        // The school database of a campus / of an employee.
         string CampusDb(long pCampusID) => "My" + L(Db.Scalar(Main, "SELECT nClientID FROM APP_Campus WHERE nCampusID = @p0", pCampusID));
         string EmpDb(int pEmpID) => "My" + L(Db.Scalar(Main, "SELECT C.nClientID FROM HREmpRegistration E JOIN APP_Campus C ON C.nCampusID = E.nCampusID WHERE E.nEmployeeID = @p0", pEmpID));
 

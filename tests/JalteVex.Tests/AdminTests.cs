@@ -8,14 +8,14 @@ namespace JalteVex.Tests
     public class AdminTests : IDisposable
     {
         readonly AppSession s = new AppSession();
-        public void Dispose() { lock (s.Host.Device.Log) foreach (var l in s.Host.Device.Log) if (l.Contains("crash")) System.IO.File.AppendAllText("/tmp/h5/crash.txt", l + "\n"); s.Dispose(); }
+        public void Dispose() => s.Dispose();
 
         string Login(string user = "ADMIN", string pwd = "Admin@123")
         {
             s.Do("click btnSearch");
             s.Do("type username " + user);
             s.Do("type password " + pwd);
-            var r = s.Do("click login_button"); if (r.Contains("crash")) System.IO.File.AppendAllText("/tmp/h5/crash.txt", r); return r;
+            return s.Do("click login_button");
         }
 
         object Sql(string sql, params object[] args) => s.Service.Db.Scalar("nordario_myschool", sql, args);

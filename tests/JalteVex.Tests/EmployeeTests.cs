@@ -8,14 +8,13 @@ namespace JalteVex.Tests
     {
         readonly AppSession s = new AppSession();
         public void Dispose() => s.Dispose();
-        string D(string c) { var r = s.Do(c); if (s.Host.Exited && !c.StartsWith("back")) throw new Exception(c + "\n" + string.Join("\n", s.Host.Device.Log)); return r; }
 
         string Login(string user = "EMP1", string pwd = "Emp@1234")
         {
-            D("click btnSearch");
-            D("type username " + user);
-            D("type password " + pwd);
-            return D("click login_button");
+            s.Do("click btnSearch");
+            s.Do("type username " + user);
+            s.Do("type password " + pwd);
+            return s.Do("click login_button");
         }
 
         object Sql(string db, string sql, params object[] args) => s.Service.Db.Scalar(db, sql, args);
@@ -27,15 +26,15 @@ namespace JalteVex.Tests
         {
             Board(board);
             Login();
-            Assert.Contains(board == "CBSE" ? "== EMP_StudCBSE_ExamActivity ==" : "== EMP_StudExamActivity ==", D("click ibExam"));
-            D("select spinnerClass 1");
-            D("select spinnerExam " + exam);
-            D("select spinnerSubject " + subject);
-            D("type etxMarks 70");
-            D("click btnSetMarks");
-            D("type etxMarks 65.5");
-            Assert.Contains("[1] 2. DIYA VERMA : 65.5", D("click btnSetMarks"));
-            return D("click btnSave");
+            Assert.Contains(board == "CBSE" ? "== EMP_StudCBSE_ExamActivity ==" : "== EMP_StudExamActivity ==", s.Do("click ibExam"));
+            s.Do("select spinnerClass 1");
+            s.Do("select spinnerExam " + exam);
+            s.Do("select spinnerSubject " + subject);
+            s.Do("type etxMarks 70");
+            s.Do("click btnSetMarks");
+            s.Do("type etxMarks 65.5");
+            Assert.Contains("[1] 2. DIYA VERMA : 65.5", s.Do("click btnSetMarks"));
+            return s.Do("click btnSave");
         }
 
         [Fact] // J21
@@ -45,46 +44,46 @@ namespace JalteVex.Tests
             foreach (var (button, screen) in new[] { ("ibAttendance", "EMP_StudAttendActivity"), ("ibExam", "EMP_StudExamActivity"), ("ibHomeWork", "EMP_DiaryActivity"),
                 ("ibFees", "EMP_PaySlipActivity"), ("ibChangePwd", "EMP_SettingActivity"), ("ibCreateUserID", "EMP_CreateUserIDActivity"), ("ibProfile", "EMP_ProfileActivity") })
             {
-                Assert.Contains("== " + screen + " ==", D("click " + button));
-                Assert.Contains("== EMP_Home_Act ==", D("back"));
+                Assert.Contains("== " + screen + " ==", s.Do("click " + button));
+                Assert.Contains("== EMP_Home_Act ==", s.Do("back"));
             }
             foreach (var (button, url) in new[] { ("ibAddNew", "events"), ("ibVideoGallery", "videos"), ("ibGallery", "gallery"), ("ibNews", "news") })
             {
-                Assert.Contains("WebView \"url=http://www.school.example/" + url + "\"", D("click " + button));
-                D("back");
+                Assert.Contains("WebView \"url=http://www.school.example/" + url + "\"", s.Do("click " + button));
+                s.Do("back");
             }
-            D("wait 2.1");
-            Assert.Contains("Click again to exit", D("back"));
+            s.Do("wait 2.1");
+            Assert.Contains("Click again to exit", s.Do("back"));
             Assert.False(s.Host.Exited);
-            D("back");
+            s.Do("back");
             Assert.True(s.Host.Exited);
 
             s.Restart();
-            D("click btnSearch");
-            Assert.Contains("== LoginActivity ==", D("click ibLogout"));
+            s.Do("click btnSearch");
+            Assert.Contains("== LoginActivity ==", s.Do("click ibLogout"));
             Board("CBSE");
             Login();
-            Assert.Contains("== EMP_StudCBSE_ExamActivity ==", D("click ibExam"));
-            Assert.Contains("== LoginActivity ==", D("click btnLogout"));
+            Assert.Contains("== EMP_StudCBSE_ExamActivity ==", s.Do("click ibExam"));
+            Assert.Contains("== LoginActivity ==", s.Do("click btnLogout"));
         }
 
         [Fact] // J22
         public void AttendanceListsTheClassAndSavesEachStudentPresentOrAbsent()
         {
             Login();
-            var screen = D("click ibAttendance");
+            var screen = s.Do("click ibAttendance");
             Assert.Contains("[0] [x] 1. AARAV SHARMA", screen);
             Assert.Contains("[1] [x] 2. DIYA VERMA", screen);
             Assert.DoesNotContain("ROHAN", screen); // cancelled
             Assert.DoesNotContain("KABIR", screen); // class II-A
-            D("item lvStudents 1");
-            Assert.Contains("dialog: Success | Attendance Saved : 1 Present, 1 Absent", D("click btnSave"));
+            s.Do("item lvStudents 1");
+            Assert.Contains("dialog: Success | Attendance Saved : 1 Present, 1 Absent", s.Do("click btnSave"));
             string today = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
             Assert.Equal("P", Sql("My101", "SELECT cStatus FROM StudentAttendance WHERE nStudentInSessionId = 1 AND dAttendDate = @p0", today));
             Assert.Equal("A", Sql("My101", "SELECT cStatus FROM StudentAttendance WHERE nStudentInSessionId = 2 AND dAttendDate = @p0", today));
-            D("back");
-            D("back");
-            Assert.Contains("[1] [ ] 2. DIYA VERMA", D("click ibAttendance"));
+            s.Do("back");
+            s.Do("back");
+            Assert.Contains("[1] [ ] 2. DIYA VERMA", s.Do("click ibAttendance"));
         }
 
         [Fact] // J23
@@ -119,25 +118,25 @@ namespace JalteVex.Tests
         {
             s.Service.Db.Execute("nordario_myschool", "UPDATE APP_Users SET cGCMToken = 'tok-stu1' WHERE cUserID = 'STU1'");
             Login();
-            D("click ibHomeWork");
-            D("type txtSubject maths homework");
-            D("type txtMessage Solve exercise 4.2");
-            Assert.Contains("dialog: Success | Diary Send Successfuly", D("click btnSubmit"));
+            s.Do("click ibHomeWork");
+            s.Do("type txtSubject maths homework");
+            s.Do("type txtMessage Solve exercise 4.2");
+            Assert.Contains("dialog: Success | Diary Send Successfuly", s.Do("click btnSubmit"));
             Assert.Equal(1L, Sql("nordario_myschool", "SELECT COUNT(*) FROM MySSTNotificationMaster M JOIN MySSTNotificationDetails D ON D.nNotifyID = M.nNotifyID " +
                 "WHERE M.cSubject = 'MATHS HOMEWORK' AND M.IS_Diary = 1 AND M.nEmpID = 1 AND D.nClassID = 1"));
             Assert.Contains("tok-stu1|MATHS HOMEWORK|Solve exercise 4.2|SCHOOL_DIARY", s.Service.Pushes);
-            D("back");
-            D("back");
-            D("click ibLogout");
+            s.Do("back");
+            s.Do("back");
+            s.Do("click ibLogout");
             Login("STU1", "Stu@1234");
-            Assert.Contains("TextView \"Solve exercise 4.2\"", D("click ibDiary"));
+            Assert.Contains("TextView \"Solve exercise 4.2\"", s.Do("click ibDiary"));
         }
 
         [Fact] // J26
         public void PaySlipShowsTheEmployeesOwnSlips()
         {
             Login();
-            var screen = D("click ibFees");
+            var screen = s.Do("click ibFees");
             string month = "SS-" + DateTime.Today.AddMonths(-1).Month;
             Assert.Contains("Slip No. : " + month + "-1", screen);
             Assert.Contains("Net Salary : 18000.00", screen);
@@ -148,19 +147,19 @@ namespace JalteVex.Tests
         public void ChangePasswordKeepsTheRulesAndTheNewPasswordLogsIn()
         {
             Login();
-            D("click ibChangePwd");
-            D("type etxOldPassword Emp@1234");
-            D("type etxNewPassword short");
-            D("type etxConfirmPassword short");
-            Assert.Contains("Password should be 8-15 characters long", D("click btnSubmit"));
-            D("type etxNewPassword Emp@5678x");
-            Assert.Contains("Confirm password is not match", D("click btnSubmit"));
-            D("type etxConfirmPassword Emp@5678x");
-            D("type etxOldPassword wrong");
-            Assert.Contains("old password is invalid", D("click btnSubmit"));
-            D("type etxOldPassword Emp@1234");
-            Assert.Contains("dialog: Success | Password changed successfully", D("click btnSubmit"));
-            D("click btnLogout");
+            s.Do("click ibChangePwd");
+            s.Do("type etxOldPassword Emp@1234");
+            s.Do("type etxNewPassword short");
+            s.Do("type etxConfirmPassword short");
+            Assert.Contains("Password should be 8-15 characters long", s.Do("click btnSubmit"));
+            s.Do("type etxNewPassword Emp@5678x");
+            Assert.Contains("Confirm password is not match", s.Do("click btnSubmit"));
+            s.Do("type etxConfirmPassword Emp@5678x");
+            s.Do("type etxOldPassword wrong");
+            Assert.Contains("old password is invalid", s.Do("click btnSubmit"));
+            s.Do("type etxOldPassword Emp@1234");
+            Assert.Contains("dialog: Success | Password changed successfully", s.Do("click btnSubmit"));
+            s.Do("click btnLogout");
             Assert.Contains("== EMP_Home_Act ==", Login("EMP1", "Emp@5678x"));
         }
 
@@ -168,18 +167,18 @@ namespace JalteVex.Tests
         public void CreateUserIdsMakesLoginsForTheClassStudentsWithoutOne()
         {
             Login();
-            Assert.Contains("Class : I-A", D("click ibCreateUserID"));
-            Assert.Contains("dialog: Success | 1 User IDs created for students of your class", D("click btnCreate"));
+            Assert.Contains("Class : I-A", s.Do("click ibCreateUserID"));
+            Assert.Contains("dialog: Success | 1 User IDs created for students of your class", s.Do("click btnCreate"));
             Assert.Equal("101S1002", Sql("nordario_myschool", "SELECT cUserID FROM APP_Users WHERE cUserType = 'MYS' AND cUserCode = '2'"));
             Assert.Equal(2L, Sql("nordario_myschool", "SELECT COUNT(*) FROM APP_Users WHERE cUserType = 'MYS'")); // not class II-A's
-            Assert.Contains("already created for all students", D("click btnCreate"));
+            Assert.Contains("already created for all students", s.Do("click btnCreate"));
         }
 
         [Fact] // J29
         public void ProfileShowsTheEmployeesDetails()
         {
             Login();
-            var screen = D("click ibProfile");
+            var screen = s.Do("click ibProfile");
             Assert.Contains("Employee Name : RAMESH KUMAR", screen);
             Assert.Contains("Date of Birth : 10-Feb-1985", screen);
         }

@@ -22,15 +22,7 @@ namespace Android.App
     }
 
     [AttributeUsage(AttributeTargets.Class)]
-    public sealed partial class ServiceAttribute : Attribute { public bool Exported { get; set; } }
-
-    [AttributeUsage(AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
-    public sealed partial class MetaDataAttribute : Attribute
-    {
-        public MetaDataAttribute(string name) { }
-        public string Value { get; set; }
-        public string Resource { get; set; }
-    }
+    public sealed partial class ServiceAttribute : Attribute { }
 
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed partial class IntentFilterAttribute : Attribute
@@ -50,25 +42,21 @@ namespace Android.App
         public View ContentView { get; private set; }
         public Window Window { get; }
         public Content.PM.ScreenOrientation RequestedOrientation { get; set; }
-        public bool IsFinishing => Destroyed;
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
 
         public Activity() { Window = new Window(this); }
 
-        internal void Create() { OnCreate(null); OnStart(); Resume(); }
+        internal void Create() { OnCreate(null); Resume(); }
         internal void Pause() { if (Resumed) { Resumed = false; OnPause(); } }
         internal void Resume() { if (!Resumed && !Destroyed && Device.Current.Top == this) { Resumed = true; OnResume(); } }
-        internal void Destroy() { if (Destroyed) return; Pause(); Destroyed = true; OnStop(); OnDestroy(); }
+        internal void Destroy() { if (Destroyed) return; Pause(); Destroyed = true; OnDestroy(); }
         internal void ActivityResult(int code, Result result, Intent data) => OnActivityResult(code, result, data);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
-        protected virtual void OnStart() { }
         protected virtual void OnResume() { }
         protected virtual void OnPause() { }
-        protected virtual void OnStop() { }
         protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
-        public virtual void OnRequestPermissionsResult(int requestCode, string[] permissions, [GeneratedEnum] Content.PM.Permission[] grantResults) { }
         public virtual void OnBackPressed() => Finish();
 
         public virtual void Finish() { if (Destroyed) return; Destroy(); Device.Current.Finished(this); }
@@ -91,10 +79,7 @@ namespace Android.App
         readonly Activity owner;
         internal Window(Activity owner) { this.owner = owner; }
         public void AddFlags(WindowManagerFlags flags) { }
-        public void ClearFlags(WindowManagerFlags flags) { }
         public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
-        public void SetSoftInputMode(SoftInput mode) { }
-        public View DecorView => owner.ContentView;
     }
 }
 
@@ -102,14 +87,12 @@ namespace Android.Views
 {
     public class ContextThemeWrapper : ContextWrapper { }
     [Flags] public enum WindowManagerFlags { Fullscreen = 1024, KeepScreenOn = 128, Secure = 8192 }
-    [Flags] public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
 }
 
 namespace Android.Content.PM
 {
     public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4 }
     [Flags] public enum ConfigChanges { Orientation = 128, KeyboardHidden = 32, ScreenSize = 1024 }
-    public enum Permission { Denied = -1, Granted = 0 }
 }
 
 namespace Android.Runtime

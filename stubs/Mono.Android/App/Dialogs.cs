@@ -19,18 +19,15 @@ namespace Android.App
         public string Title { get; private set; }
         public string Message { get; private set; }
         public View View { get; set; }
-        public event EventHandler DismissEvent;
-        public event EventHandler CancelEvent;
 
         public virtual void SetTitle(string title) => Title = title;
         public virtual void SetMessage(string message) => Message = message;
         public void SetCancelable(bool flag) => Cancelable = flag;
-        public void SetCanceledOnTouchOutside(bool cancel) { }
         public void SetContentView(View view) => View = view;
         public void Show() { if (IsShowing) return; IsShowing = true; lock (device.Dialogs) device.Dialogs.Add(this); }
-        public void Dismiss() { if (!IsShowing) return; IsShowing = false; lock (device.Dialogs) device.Dialogs.Remove(this); DismissEvent?.Invoke(this, EventArgs.Empty); }
+        public void Dismiss() { if (!IsShowing) return; IsShowing = false; lock (device.Dialogs) device.Dialogs.Remove(this); }
         public void Hide() => Dismiss();
-        public void Cancel() { CancelEvent?.Invoke(this, EventArgs.Empty); Dismiss(); }
+        public void Cancel() => Dismiss();
 
         internal virtual IEnumerable<string> Buttons => new string[0];
         internal virtual bool Press(string button) => false;
@@ -49,8 +46,7 @@ namespace Android.App
         internal readonly List<Tuple<DialogButtonType, string, EventHandler<DialogClickEventArgs>>> buttons = new List<Tuple<DialogButtonType, string, EventHandler<DialogClickEventArgs>>>();
         public AlertDialog(Context context) : base(context) { }
 
-        public void SetButton(int whichButton, string text, EventHandler<DialogClickEventArgs> handler) => SetButton((DialogButtonType)whichButton, text, handler);
-        public void SetButton(DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler)
+        void SetButton(DialogButtonType which, string text, EventHandler<DialogClickEventArgs> handler)
         {
             buttons.RemoveAll(b => b.Item1 == which);
             buttons.Add(Tuple.Create(which, text, handler));
@@ -75,10 +71,8 @@ namespace Android.App
             public Builder SetMessage(string message) { d.SetMessage(message); return this; }
             public Builder SetCancelable(bool cancelable) { d.SetCancelable(cancelable); return this; }
             public Builder SetView(View view) { d.View = view; return this; }
-            public Builder SetIcon(int iconId) => this;
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { d.SetButton(DialogButtonType.Positive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { d.SetButton(DialogButtonType.Negative, text, handler); return this; }
-            public Builder SetNeutralButton(string text, EventHandler<DialogClickEventArgs> handler) { d.SetButton(DialogButtonType.Neutral, text, handler); return this; }
             public AlertDialog Create() => d;
             public AlertDialog Show() { d.Show(); return d; }
         }
@@ -93,7 +87,6 @@ namespace Android.App
         public int Progress { get; set; }
         public int Max { get; set; }
         public void SetProgressStyle(ProgressDialogStyle style) { }
-        public static ProgressDialog Show(Context context, string title, string message) { var p = new ProgressDialog(context); p.SetTitle(title); p.SetMessage(message); p.Show(); return p; }
         public override void Dump(StringBuilder sb) => sb.Append("progress: ").Append(Message).Append('\n');
     }
 }

@@ -12,8 +12,6 @@ namespace Android.Content
     {
         string GetString(string key, string defValue);
         bool GetBoolean(string key, bool defValue);
-        int GetInt(string key, int defValue);
-        bool Contains(string key);
         ISharedPreferencesEditor Edit();
     }
 
@@ -21,10 +19,6 @@ namespace Android.Content
     {
         ISharedPreferencesEditor PutString(string key, string value);
         ISharedPreferencesEditor PutBoolean(string key, bool value);
-        ISharedPreferencesEditor PutInt(string key, int value);
-        ISharedPreferencesEditor Remove(string key);
-        ISharedPreferencesEditor Clear();
-        bool Commit();
         void Apply();
     }
 
@@ -36,7 +30,7 @@ namespace Android.Content
         protected Context() { }
 
         public const string ConnectivityService = "connectivity", NotificationService = "notification", DownloadService = "download",
-            LayoutInflaterService = "layout_inflater", InputMethodService = "input_method", TelephonyService = "phone";
+            LayoutInflaterService = "layout_inflater", InputMethodService = "input_method";
 
         public virtual Context ApplicationContext => Android.App.Application.Context;
         // The package that the app's manifest names.
@@ -99,8 +93,6 @@ namespace Android.Content
 
         public string GetString(string key, string defValue) { lock (map) return map.TryGetValue(key, out var v) ? v : defValue; }
         public bool GetBoolean(string key, bool defValue) => bool.TryParse(GetString(key, null), out var b) ? b : defValue;
-        public int GetInt(string key, int defValue) => int.TryParse(GetString(key, null), out var b) ? b : defValue;
-        public bool Contains(string key) { lock (map) return map.ContainsKey(key); }
         public ISharedPreferencesEditor Edit() => new Editor(this);
 
         sealed class Editor : ISharedPreferencesEditor
@@ -111,11 +103,7 @@ namespace Android.Content
             ISharedPreferencesEditor Add(Action<Dictionary<string, string>> a) { ops.Add(a); return this; }
             public ISharedPreferencesEditor PutString(string key, string value) => Add(m => { if (value == null) m.Remove(key); else m[key] = value; });
             public ISharedPreferencesEditor PutBoolean(string key, bool value) => Add(m => m[key] = value.ToString());
-            public ISharedPreferencesEditor PutInt(string key, int value) => Add(m => m[key] = value.ToString());
-            public ISharedPreferencesEditor Remove(string key) => Add(m => m.Remove(key));
-            public ISharedPreferencesEditor Clear() => Add(m => m.Clear());
-            public void Apply() => Commit();
-            public bool Commit()
+            public void Apply()
             {
                 lock (p.map)
                 {
@@ -123,7 +111,6 @@ namespace Android.Content
                     Directory.CreateDirectory(Path.GetDirectoryName(p.path));
                     File.WriteAllLines(p.path, p.map.Select(kv => Uri.EscapeDataString(kv.Key) + "=" + Uri.EscapeDataString(kv.Value)));
                 }
-                return true;
             }
         }
     }

@@ -5,15 +5,15 @@ using System.Linq;
 
 namespace Android.Content
 {
-    [Flags] public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, ClearTask = 0x8000, NoHistory = 0x40000000, SingleTop = 0x20000000 }
+    [Flags] public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000 }
 
     public partial class ActivityNotFoundException : Exception { }
 
     public partial class Intent : Java.Lang.Object
     {
-        public const string ActionView = "android.intent.action.VIEW", ActionDial = "android.intent.action.DIAL", ActionCall = "android.intent.action.CALL",
-            ActionGetContent = "android.intent.action.GET_CONTENT", ActionSend = "android.intent.action.SEND", ActionChooser = "android.intent.action.CHOOSER",
-            CategoryOpenable = "android.intent.category.OPENABLE", ExtraText = "android.intent.extra.TEXT", ExtraIntent = "android.intent.extra.INTENT",
+        public const string ActionView = "android.intent.action.VIEW", ActionDial = "android.intent.action.DIAL",
+            ActionGetContent = "android.intent.action.GET_CONTENT", ActionChooser = "android.intent.action.CHOOSER",
+            CategoryOpenable = "android.intent.category.OPENABLE", ExtraIntent = "android.intent.extra.INTENT",
             ExtraTitle = "android.intent.extra.TITLE";
 
         public Intent() { }
@@ -34,7 +34,6 @@ namespace Android.Content
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
-        public Intent SetAction(string action) { Action = action; return this; }
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, string[] value) => Put(name, value);
         public Intent PutExtra(string name, int value) => Put(name, value);
@@ -42,14 +41,11 @@ namespace Android.Content
         public Intent PutExtra(string name, bool value) => Put(name, value);
         public Intent PutExtra(string name, double value) => Put(name, value);
         public Intent PutExtra(string name, Intent value) => Put(name, value);
-        public Intent PutExtras(Android.OS.Bundle extras) { foreach (var kv in extras.Map) Extras.Map[kv.Key] = kv.Value; return this; }
         Intent Put(string name, object value) { Extras.Map[name] = value; return this; }
         public void RemoveExtra(string name) => Extras.Map.Remove(name);
-        public bool HasExtra(string name) => Extras.Map.ContainsKey(name);
         public string GetStringExtra(string name) => Extras.GetString(name);
         public string[] GetStringArrayExtra(string name) => Extras.Get(name) as string[];
         public int GetIntExtra(string name, int defaultValue) => Extras.Get(name) is int i ? i : defaultValue;
-        public long GetLongExtra(string name, long defaultValue) => Extras.Get(name) is long i ? i : defaultValue;
         public bool GetBooleanExtra(string name, bool defaultValue) => Extras.Get(name) is bool b ? b : defaultValue;
 
         public static Intent CreateChooser(Intent target, string title) =>
@@ -69,9 +65,6 @@ namespace Android.OS
         public Bundle() { }
         public object Get(string key) => Map.TryGetValue(key, out var v) ? v : null;
         public string GetString(string key) => Get(key) as string;
-        public void PutString(string key, string value) => Map[key] = value;
-        public bool ContainsKey(string key) => Map.ContainsKey(key);
-        public ICollection<string> KeySet() => Map.Keys;
     }
 }
 
@@ -82,25 +75,10 @@ namespace Android.Net
         readonly string text;
         Uri(string text) { this.text = text; }
         public static Uri Parse(string text) => new Uri(text);
-        public static Uri FromFile(Java.IO.File file) => new Uri("file://" + file.AbsolutePath);
         public string Scheme => text.Contains(":") ? text.Substring(0, text.IndexOf(':')) : null;
         public string Path => new System.Uri(text, UriKind.RelativeOrAbsolute).IsAbsoluteUri ? new System.Uri(text).AbsolutePath : text;
-        public string LastPathSegment => text.TrimEnd('/').Split('/').Last();
         public override string ToString() => text;
     }
 }
 
-namespace Java.IO
-{
-    public partial class File : Java.Lang.Object
-    {
-        public File(string path) { AbsolutePath = path; }
-        public File(File dir, string name) { AbsolutePath = System.IO.Path.Combine(dir.AbsolutePath, name); }
-        public string AbsolutePath { get; }
-        public string Path => AbsolutePath;
-        public string Name => System.IO.Path.GetFileName(AbsolutePath);
-        public bool Exists() => System.IO.File.Exists(AbsolutePath) || System.IO.Directory.Exists(AbsolutePath);
-        public bool Mkdirs() { System.IO.Directory.CreateDirectory(AbsolutePath); return true; }
-        public override string ToString() => AbsolutePath;
-    }
-}
+namespace Java.IO { public partial class InputStream { } }

@@ -16,7 +16,6 @@ namespace Android.OS
     {
         readonly Device device = Device.Current;
         public Handler() { }
-        public Handler(Looper looper) { }
 
         public virtual void HandleMessage(Message msg) { }
         public bool SendEmptyMessage(int what) => Post(() => HandleMessage(new Message { What = what }));
@@ -34,12 +33,6 @@ namespace Android.OS
         }
     }
 
-    public sealed partial class Looper : Java.Lang.Object
-    {
-        public static Looper MainLooper { get; } = new Looper();
-        public static Looper MyLooper() => MainLooper;
-    }
-
     public enum BuildVersionCodes { Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29 }
 
     public static partial class Build
@@ -47,10 +40,8 @@ namespace Android.OS
         public static partial class VERSION
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
-            public static string Release => "10";
         }
         public static string Model => "AndroidHost";
-        public static string Manufacturer => "AndroidHost";
     }
 }
 
@@ -75,13 +66,11 @@ namespace Java.Lang
             }) { IsBackground = true }.Start();
         }
 
-        public static void Sleep(long millis) => System.Threading.Thread.Sleep((int)millis);
     }
 
     public static partial class JavaSystem
     {
         // Ends the app, not the process: the host sees Device.Exited.
         public static void Exit(int status) => Device.Current?.Exit();
-        public static long CurrentTimeMillis() => DateTimeOffset.Now.ToUnixTimeMilliseconds();
     }
 }

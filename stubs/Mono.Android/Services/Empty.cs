@@ -20,3 +20,4 @@ namespace Java.Net { public partial class URL { } }
 namespace Java.Util { public partial class Date { } }
 namespace Square.Picasso { public partial class Picasso { } }
 namespace Android.OS { public partial class Environment { } }
+namespace Android.Util { public static partial class Log { } }

@@ -10,14 +10,12 @@ namespace Android.Net
     public partial class ConnectivityManager : Java.Lang.Object
     {
         public NetworkInfo[] GetAllNetworkInfo() => new[] { new NetworkInfo(Device.Current.Network) };
-        public NetworkInfo ActiveNetworkInfo => Device.Current.Network ? new NetworkInfo(true) : null;
     }
 
     public partial class NetworkInfo : Java.Lang.Object
     {
         readonly bool connected;
         internal NetworkInfo(bool connected) { this.connected = connected; }
-        public bool IsConnected => connected;
         public State GetState() => connected ? State.Connected : State.Disconnected;
         public enum State { Connecting, Connected, Suspended, Disconnecting, Disconnected, Unknown }
     }
@@ -101,7 +99,6 @@ namespace Android.App
             public Request SetTitle(string title) => this;
             public void AllowScanningByMediaScanner() { }
             public Request SetDestinationInExternalFilesDir(Context context, string dirType, string subPath) { Destination = dirType + "/" + subPath; return this; }
-            public Request SetDestinationInExternalPublicDir(string dirType, string subPath) { Destination = dirType + "/" + subPath; return this; }
             public Request SetNotificationVisibility(DownloadVisibility visibility) => this;
         }
     }
@@ -159,6 +156,5 @@ namespace Android.Gms.Common
     {
         public static GoogleApiAvailability Instance { get; } = new GoogleApiAvailability();
         public int IsGooglePlayServicesAvailable(Context context) => Device.Current.PlayServices ? ConnectionResult.Success : ConnectionResult.ServiceMissing;
-        public bool IsUserResolvableError(int errorCode) => false;
     }
 }

@@ -25,21 +25,15 @@ namespace Android.Views
         public ViewStates Visibility { get; set; }
         public bool Enabled { get; set; } = true;
         public bool Clickable { get; set; }
-        public bool Focusable { get; set; }
         public Java.Lang.Object Tag { get; set; }
         public float Elevation { get; set; }
-        public float Alpha { get; set; } = 1;
         public ViewGroup.LayoutParams LayoutParameters { get; set; }
         public event EventHandler Click;
-        public event EventHandler<LongClickEventArgs> LongClick;
 
         public void SetBackgroundResource(int resid) { }
         public void SetBackgroundColor(Color color) { }
         public void SetPadding(int left, int top, int right, int bottom) { }
         public void SetMinimumHeight(int minHeight) { }
-        public void SetMinimumWidth(int minWidth) { }
-        public bool RequestFocus() => true;
-        public void SetOnClickListener(IOnClickListener l) { Click += (s, e) => l.OnClick(this); }
 
         public virtual bool PerformClick()
         {
@@ -78,9 +72,6 @@ namespace Android.Views
             Rows(sb, indent + "  ");
             if (this is ViewGroup g) foreach (var c in g.Children.ToArray()) c.Dump(sb, line ? indent + "  " : indent);
         }
-
-        public partial interface IOnClickListener { void OnClick(View v); }
-        public partial class LongClickEventArgs : EventArgs { public bool Handled { get; set; } }
     }
 
     public partial class ViewGroup : View
@@ -104,12 +95,6 @@ namespace Android.Views
             public LayoutParams(int width, int height) { Width = width; Height = height; }
             public int Width { get; set; }
             public int Height { get; set; }
-        }
-
-        public partial class MarginLayoutParams : LayoutParams
-        {
-            public MarginLayoutParams(int width, int height) : base(width, height) { }
-            public void SetMargins(int left, int top, int right, int bottom) { }
         }
     }
 

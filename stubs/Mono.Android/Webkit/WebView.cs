@@ -28,11 +28,8 @@ namespace Android.Webkit
         public void SetWebChromeClient(WebChromeClient c) => WebChromeClient = c ?? new WebChromeClient();
         public void LoadUrl(string url) => Load(url, null, true);
         public void PostUrl(string url, byte[] postData) => Load(url, Encoding.UTF8.GetString(postData ?? new byte[0]), true);
-        public void LoadData(string data, string mimeType, string encoding) => Load("data:" + mimeType, null, true);
         public bool CanGoBack() => back.Count > 0;
         public void GoBack() { if (back.Count > 0) Load(back.Pop(), null, false); }
-        public void Reload() { if (Url != null) Load(Url, PostData, false); }
-        public void StopLoading() { }
 
         void Load(string url, string post, bool push)
         {
@@ -76,15 +73,10 @@ namespace Android.Webkit
         public bool LoadWithOverviewMode { get; set; }
         public bool UseWideViewPort { get; set; }
         public bool AllowFileAccess { get; set; }
-        public bool AllowContentAccess { get; set; }
         public bool JavaScriptCanOpenWindowsAutomatically { get; set; }
-        public bool BuiltInZoomControls { get; set; }
-        public bool DisplayZoomControls { get; set; }
-        public bool MediaPlaybackRequiresUserGesture { get; set; }
         public string DefaultTextEncodingName { get; set; }
         public string UserAgentString { get; set; } = "Mozilla/5.0 (Linux; Android 10) AndroidHost";
         public void SetAppCacheEnabled(bool flag) { }
-        public void SetSupportZoom(bool support) { }
     }
 
     public partial class WebViewClient : Java.Lang.Object

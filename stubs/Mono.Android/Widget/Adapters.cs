@@ -47,7 +47,6 @@ namespace Android.Widget
         public override int Count => Items.Count;
         public override Java.Lang.Object GetItem(int position) => Items[position] as Java.Lang.Object;
         public override long GetItemId(int position) => position;
-        public void SetDropDownViewResource(int resource) { }
         public void Clear() { Items.Clear(); NotifyDataSetChanged(); }
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
@@ -72,13 +71,11 @@ namespace Android.Widget
         public AdapterView(Context context) : base(context) { }
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
-        public event EventHandler<NothingSelectedEventArgs> NothingSelected;
         public int SelectedItemPosition { get; protected set; } = -1;
         public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 ? RawAdapter?.GetItem(SelectedItemPosition) : null;
         public long SelectedItemId => SelectedItemPosition;
         internal IAdapter RawAdapter;
         public int Count => RawAdapter?.Count ?? 0;
-        public Java.Lang.Object GetItemAtPosition(int position) => RawAdapter?.GetItem(position);
 
         public virtual void SetSelection(int position)
         {
@@ -111,7 +108,6 @@ namespace Android.Widget
         {
             public ItemSelectedEventArgs(AdapterView parent, View view, int position, long id) : base(parent, view, position, id) { }
         }
-        public partial class NothingSelectedEventArgs : EventArgs { }
     }
 
     public partial class Spinner : AdapterView
@@ -142,7 +138,6 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
         public ChoiceMode ChoiceMode { get; set; }
         public IListAdapter Adapter { get => (IListAdapter)RawAdapter; set { RawAdapter = value; checkedRows.Clear(); } }
-        public int CheckedItemCount => checkedRows.Count;
         public int CheckedItemPosition => checkedRows.Count == 1 ? checkedRows.First() : -1;
         public bool IsItemChecked(int position) => checkedRows.Contains(position);
         public void SetItemChecked(int position, bool value)
@@ -150,7 +145,6 @@ namespace Android.Widget
             if (ChoiceMode == ChoiceMode.Single) checkedRows.Clear();
             if (value) checkedRows.Add(position); else checkedRows.Remove(position);
         }
-        public Util.SparseBooleanArray CheckedItemPositions => new Util.SparseBooleanArray(checkedRows);
 
         // A tap checks the row in a choice list, then reports the click.
         public override bool PerformItemClick(View view, int position, long id)
@@ -262,27 +256,13 @@ namespace Android.Widget
     }
 }
 
-namespace Android.Util
-{
-    public partial class SparseBooleanArray : Java.Lang.Object
-    {
-        readonly List<int> keys;
-        internal SparseBooleanArray(IEnumerable<int> keys) { this.keys = keys.OrderBy(k => k).ToList(); }
-        public int Size() => keys.Count;
-        public int KeyAt(int index) => keys[index];
-        public bool ValueAt(int index) => true;
-        public bool Get(int key) => keys.Contains(key);
-        public bool Get(int key, bool valueIfKeyNotFound) => keys.Contains(key) || valueIfKeyNotFound;
-    }
-}
-
 namespace Android
 {
     public static partial class Resource
     {
         public static partial class Layout
         {
-            public const int SimpleListItem1 = 17367043, SimpleSpinnerItem = 17367048, SimpleSpinnerDropDownItem = 17367049,
+            public const int SimpleListItem1 = 17367043, SimpleSpinnerItem = 17367048,
                 SimpleListItemMultipleChoice = 17367059, SimpleListItemSingleChoice = 17367055, SimpleListItemChecked = 17367045;
         }
         public static partial class Id { public const int Text1 = 16908308; }

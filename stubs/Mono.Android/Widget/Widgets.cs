@@ -25,7 +25,6 @@ namespace Android.Widget
         public void SetText(string value, BufferType type) => Text = value;
         public void SetTextColor(Color color) { }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
-        public void SetTextSize(Android.Util.ComplexUnitType unit, float size) => TextSize = size;
         public void Append(string value) => Text += value;
         public Android.Text.Util.MatchOptions AutoLinkMask { get; set; }
         public bool LinksClickable { get; set; }
@@ -37,8 +36,6 @@ namespace Android.Widget
     public partial class EditText : TextView
     {
         public EditText(Context context) : base(context) { }
-        public Android.Text.InputTypes InputType { get; set; }
-        public void SetSelection(int index) { }
     }
 
     public partial class Button : TextView { public Button(Context context) : base(context) { Clickable = true; } }
@@ -77,7 +74,6 @@ namespace Android.Widget
 
     public partial class CheckBox : CompoundButton { public CheckBox(Context context) : base(context) { } }
     public partial class RadioButton : CompoundButton { public RadioButton(Context context) : base(context) { } }
-    public partial class Switch : CompoundButton { public Switch(Context context) : base(context) { } }
 
     public partial class CheckedTextView : TextView
     {
@@ -89,7 +85,7 @@ namespace Android.Widget
     {
         public LinearLayout(Context context) : base(context) { }
         public Orientation Orientation { get; set; }
-        public new partial class LayoutParams : MarginLayoutParams
+        public new partial class LayoutParams : ViewGroup.LayoutParams
         {
             public LayoutParams(int width, int height) : base(width, height) { }
             public LayoutParams(int width, int height, float weight) : base(width, height) { }
@@ -121,27 +117,21 @@ namespace Android.Widget
     public partial class FrameLayout : ViewGroup
     {
         public FrameLayout(Context context) : base(context) { }
-        public new partial class LayoutParams : MarginLayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
+        public new partial class LayoutParams : ViewGroup.LayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
     }
 
     public partial class RelativeLayout : ViewGroup
     {
         public RelativeLayout(Context context) : base(context) { }
-        public new partial class LayoutParams : MarginLayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
+        public new partial class LayoutParams : ViewGroup.LayoutParams { public LayoutParams(int width, int height) : base(width, height) { } }
     }
 
     public partial class ScrollView : FrameLayout { public ScrollView(Context context) : base(context) { } }
-    public partial class HorizontalScrollView : FrameLayout { public HorizontalScrollView(Context context) : base(context) { } }
-    public partial class TableLayout : LinearLayout { public TableLayout(Context context) : base(context) { } }
-    public partial class TableRow : LinearLayout { public TableRow(Context context) : base(context) { } }
 
     public partial class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
         public void SetImageResource(int resId) { }
-        public void SetImageBitmap(Bitmap bm) { }
-        public void SetScaleType(ScaleType type) { }
-        public enum ScaleType { FitXy, CenterCrop, FitCenter }
     }
 
     public partial class ImageButton : ImageView { public ImageButton(Context context) : base(context) { Clickable = true; } }
@@ -172,23 +162,11 @@ namespace Android.Text
         public TextChangedEventArgs(string text) { Text = text; }
         public string Text { get; }
     }
-    [Flags] public enum InputTypes { ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextVariationPassword = 128, NumberVariationPassword = 16 }
 }
 
 namespace Android.Text.Util
 {
     [Flags] public enum MatchOptions { WebUrls = 1, EmailAddresses = 2, PhoneNumbers = 4, All = 15 }
-}
-
-namespace Android.Util
-{
-    public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2 }
-    public static partial class Log
-    {
-        public static int Debug(string tag, string msg) => 0;
-        public static int Info(string tag, string msg) => 0;
-        public static int Error(string tag, string msg) => 0;
-    }
 }
 
 namespace Android.Graphics
@@ -198,20 +176,16 @@ namespace Android.Graphics
         public int ToArgb() => argb;
         readonly int argb;
         public Color(int argb) { this.argb = argb; }
-        public static Color Argb(int a, int r, int g, int b) => new Color(a << 24 | r << 16 | g << 8 | b);
-        public static Color Rgb(int r, int g, int b) => Argb(255, r, g, b);
-        public static Color ParseColor(string s) => new Color((int)Convert.ToUInt32(s.TrimStart('#').PadLeft(8, 'F'), 16));
+        static Color Rgb(int r, int g, int b) => new Color(255 << 24 | r << 16 | g << 8 | b);
         public static Color Black => Rgb(0, 0, 0);
         public static Color White => Rgb(255, 255, 255);
         public static Color Red => Rgb(255, 0, 0);
         public static Color Blue => Rgb(0, 0, 255);
         public static Color Gray => Rgb(128, 128, 128);
         public static Color Maroon => Rgb(128, 0, 0);
-        public static Color Green => Rgb(0, 128, 0);
-        public static Color Transparent => new Color(0);
     }
 
     public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
-    public partial class Typeface : Java.Lang.Object { public static Typeface Default { get; } = new Typeface(); }
+    public partial class Typeface : Java.Lang.Object { }
     public partial class Bitmap : Java.Lang.Object { }
 }
