@@ -38,7 +38,7 @@ namespace PrinoRiaUpdatesService
 
         public void Dispose() => listener?.Stop();
 
-        // Minimal HTTP/1.1: one request per connection, proxy-form or origin-form target, Content-Length or chunked body.
+        // Minimal HTTP/1.1: kept-alive connections, proxy-form or origin-form target, Content-Length or chunked body.
         void Serve(TcpClient client)
         {
             using (client)
@@ -47,25 +47,30 @@ namespace PrinoRiaUpdatesService
                 var s = new BufferedStream(ns);
                 try
                 {
-                    var start = Line(s).Split(' ');
-                    var h = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-                    for (string l; (l = Line(s)) != "";) { int i = l.IndexOf(':'); if (i > 0) h[l.Substring(0, i).Trim()] = l.Substring(i + 1).Trim(); }
-                    if (h.TryGetValue("Expect", out var ex) && ex.StartsWith("100")) Write(ns, "HTTP/1.1 100 Continue\r\n\r\n");
-                    var body = new MemoryStream();
-                    if (h.TryGetValue("Content-Length", out var cl)) Copy(s, body, int.Parse(cl));
-                    else if (h.TryGetValue("Transfer-Encoding", out var te) && te.Contains("chunked"))
-                        for (int n; (n = Convert.ToInt32(Line(s).Split(';')[0], 16)) > 0; Line(s)) Copy(s, body, n);
-                    var target = start[1];
-                    var path = Uri.TryCreate(target, UriKind.Absolute, out var u) ? u.PathAndQuery : target;
-                    int code = 200; string type = "text/xml; charset=utf-8", text;
-                    if (start[0] == "POST" && h.TryGetValue("SOAPAction", out var action))
-                        text = Soap(action.Trim('"').Split('/').Last(), Encoding.UTF8.GetString(body.ToArray()), ref code);
-                    else if (start[0] == "GET" && path.Contains("?")) { type = "text/plain"; text = Gateway(path.Substring(path.IndexOf('?') + 1)); }
-                    else { code = 404; type = "text/plain"; text = "Not found"; }
-                    var bytes = Encoding.UTF8.GetBytes(text);
-                    Write(ns, "HTTP/1.1 " + code + (code == 200 ? " OK" : code == 500 ? " Internal Server Error" : " Not Found") + "\r\nContent-Type: " + type
-                        + "\r\nContent-Length: " + bytes.Length + "\r\nConnection: close\r\n\r\n");
-                    ns.Write(bytes, 0, bytes.Length);
+                    for (bool keep = true; keep;)
+                    {
+                        string first; try { first = Line(s); } catch (EndOfStreamException) { break; } catch (IOException) { break; }
+                        var start = first.Split(' ');
+                        var h = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+                        for (string l; (l = Line(s)) != "";) { int i = l.IndexOf(':'); if (i > 0) h[l.Substring(0, i).Trim()] = l.Substring(i + 1).Trim(); }
+                        if (h.TryGetValue("Expect", out var ex) && ex.StartsWith("100")) Write(ns, "HTTP/1.1 100 Continue\r\n\r\n");
+                        keep = !(h.TryGetValue("Connection", out var cn) && cn.Equals("close", StringComparison.OrdinalIgnoreCase)) && !(h.TryGetValue("Proxy-Connection", out var pc) && pc.Equals("close", StringComparison.OrdinalIgnoreCase));
+                        var body = new MemoryStream();
+                        if (h.TryGetValue("Content-Length", out var cl)) Copy(s, body, int.Parse(cl));
+                        else if (h.TryGetValue("Transfer-Encoding", out var te) && te.Contains("chunked"))
+                            for (int n; (n = Convert.ToInt32(Line(s).Split(';')[0], 16)) > 0; Line(s)) Copy(s, body, n);
+                        var target = start[1];
+                        var path = Uri.TryCreate(target, UriKind.Absolute, out var u) ? u.PathAndQuery : target;
+                        int code = 200; string type = "text/xml; charset=utf-8", text;
+                        if (start[0] == "POST" && h.TryGetValue("SOAPAction", out var action))
+                            text = Soap(action.Trim('"').Split('/').Last(), Encoding.UTF8.GetString(body.ToArray()), ref code);
+                        else if (start[0] == "GET" && path.Contains("?")) { type = "text/plain"; text = Gateway(path.Substring(path.IndexOf('?') + 1)); }
+                        else { code = 404; type = "text/plain"; text = "Not found"; }
+                        var bytes = Encoding.UTF8.GetBytes(text);
+                        Write(ns, "HTTP/1.1 " + code + (code == 200 ? " OK" : code == 500 ? " Internal Server Error" : " Not Found") + "\r\nContent-Type: " + type
+                            + "\r\nContent-Length: " + bytes.Length + (keep ? "" : "\r\nConnection: close") + "\r\n\r\n");
+                        ns.Write(bytes, 0, bytes.Length);
+                    }
                 }
                 catch (Exception e) { Log.WriteLine("request failed: " + e.Message); }
             }
