@@ -12,8 +12,6 @@ namespace JalteVex
     public class QR_Scanner_Activity : Activity
     {
         public static int QRSCAN_RESULTCODE = 2;
-        static ProgressDialog progress;
-        private Handler dialogHandler = new dialogHandlerHelper();
         clsGlobal objclsGlobal;
         ISharedPreferences prefs;
         Timer timer = new Timer();
@@ -47,33 +45,17 @@ namespace JalteVex
                 return;
             }
             string pQRCode = data.GetStringExtra("SCAN_RESULT");
-            string pUser = prefs.GetString("USER", "");
-            string pPass = prefs.GetString("PASS", "");
+            objclsGlobal = new clsGlobal();
+            string Link1 = objclsGlobal.TripleDESEncode(prefs.GetString("USER", "").ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
+            string Link2 = objclsGlobal.TripleDESEncode(prefs.GetString("PASS", "").ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
+            string Link3 = objclsGlobal.TripleDESEncode(pQRCode + "@VALIDKEY@", "<ENCRYPTION_KEY>");
 
-            ShowLoadingMessage();
-            new System.Threading.Thread(() =>
-            {
-                bool IsLinked = new nordario.PrinoRiaUpdates().gfncAPP_SVR_LinkCampusDevice(pUser.ToUpper(), pQRCode);
-                HideLoadingMessage();
-                RunOnUiThread(async () =>
-                {
-                    if (!IsLinked)
-                    {
-                        await clsGlobal.DialogMSG(this, "Scan failed", "QR code is not valid for this user, please scan again.", "OK", "", true);
-                        return;
-                    }
-                    objclsGlobal = new clsGlobal();
-                    string Link1 = objclsGlobal.TripleDESEncode(pUser.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
-                    string Link2 = objclsGlobal.TripleDESEncode(pPass.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
+            timer.Dispose();
+            timer.Stop();
 
-                    timer.Dispose();
-                    timer.Stop();
-
-                    Intent profileIntent = new Intent(this, typeof(wvOnlineSoftwareActivity));
-                    profileIntent.PutExtra("pWebURL", "http://203.0.113.10/DirectLogin.aspx?key1=" + HttpUtility.UrlEncode(Link1) + "&key2=" + HttpUtility.UrlEncode(Link2));
-                    StartActivity(profileIntent);
-                });
-            }).Start();
+            Intent profileIntent = new Intent(this, typeof(wvOnlineSoftwareActivity));
+            profileIntent.PutExtra("pWebURL", "http://203.0.113.10/DirectLogin.aspx?key1=" + HttpUtility.UrlEncode(Link1) + "&key2=" + HttpUtility.UrlEncode(Link2) + "&key3=" + HttpUtility.UrlEncode(Link3));
+            StartActivity(profileIntent);
         }
 
         public override void OnBackPressed()
@@ -89,40 +71,12 @@ namespace JalteVex
             {
                 RunOnUiThread(async () =>
                 {
-                    HideLoadingMessage();
                     if ("OK" == await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true))
                     {
                         FinishAffinity();
                         Java.Lang.JavaSystem.Exit(0);
                     }
                 });
-            }
-        }
-
-        private void ShowLoadingMessage()
-        {
-            progress = new ProgressDialog(this);
-            progress.Indeterminate = true;
-            progress.SetProgressStyle(ProgressDialogStyle.Spinner);
-            progress.SetMessage("Please wait...");
-            progress.SetCancelable(false);
-            progress.Show();
-        }
-
-        private void HideLoadingMessage()
-        {
-            if (progress != null && progress.IsShowing)
-            {
-                dialogHandler.SendEmptyMessage(0);
-            }
-        }
-
-        public class dialogHandlerHelper : Handler
-        {
-            public override void HandleMessage(Message msg)
-            {
-                base.HandleMessage(msg);
-                progress.Dismiss();
             }
         }
     }

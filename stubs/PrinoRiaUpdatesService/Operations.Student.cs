@@ -59,9 +59,5 @@ namespace PrinoRiaUpdatesService
                 "ORDER BY E.nExamID, T.dExamDate", L(u["cUserCode"]), Campus(u), u["cSession"]);
         }
 
-        // The QR code the campus software shows links this device to the campus login.
-        public bool gfncAPP_SVR_LinkCampusDevice(string pUserName, string pQRCode) =>
-            Db.Execute(Main, "UPDATE APP_CampusUsers SET IsDeviceLinked = 1 WHERE cUserID = @p0 AND EXISTS (SELECT 1 FROM APP_CampusDeviceKey K " +
-                "WHERE K.cUserID = @p0 AND K.cQRCode = @p1)", pUserName ?? "", pQRCode ?? "") > 0;
     }
 }

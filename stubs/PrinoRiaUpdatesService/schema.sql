@@ -59,10 +59,6 @@ CREATE TABLE ExamMarks(nExamID INTEGER, nStudentInSessionId INTEGER, nSubjectID 
 CREATE TABLE ExamTimeTable(nExamID INTEGER, nClassID INTEGER, nSubjectID INTEGER, dExamDate DATETIME, cExamTime TEXT);
 CREATE TABLE StudentAttendance(nStudentInSessionId INTEGER, dAttendDate DATETIME, cStatus TEXT);
 
--- student
--- APP_CampusDeviceKey: the QR code that the campus software shows to link a device to a campus login.
-CREATE TABLE APP_CampusDeviceKey(cUserID TEXT COLLATE NOCASE, cQRCode TEXT);
-
 -- admin
 -- GetStudentFullName as the admin student list reads it: also the cancelled / TC flags under the names that list uses, and the class order.
 DROP VIEW GetStudentFullName;

@@ -100,6 +100,3 @@ INSERT INTO ExamTimeTable VALUES (1, 1, 1, datetime('now', 'localtime', 'start o
  (3, 1, 1, datetime('now', 'localtime', 'start of day', '+14 days'), '10:00 AM - 01:00 PM');
 INSERT INTO StudentAttendance VALUES (1, datetime('now', 'localtime', 'start of day', '-1 days'), 'P'), (2, datetime('now', 'localtime', 'start of day', '-1 days'), 'A');
 
--- student
--- CAMPUS2's device is linked by scanning CAMPUS2-LINK-4821.
-INSERT INTO APP_CampusDeviceKey VALUES ('CAMPUS2', 'CAMPUS2-LINK-4821');

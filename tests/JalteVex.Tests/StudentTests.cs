@@ -204,18 +204,15 @@ namespace JalteVex.Tests
         }
 
         [Fact] // J39 and the QR scanner (campus login 0000)
-        public void CampusScanLinksTheDeviceAndOpensTheOnlineSoftware()
+        public void CampusScanGoesOnToTheOnlineSoftware()
         {
             var scanner = Login("CAMPUS2", "Campus@2", true);
             Assert.Contains("== QR_Scanner_Activity ==", scanner);
             Assert.Contains("com.google.zxing.client.android.SCAN", scanner);
-            Assert.Contains("QR code is not valid for this user", s.Do("scan SOMETHING-ELSE"));
-            s.Do("dialog OK");
-            s.Do("click btnScan");
             var page = s.Do("scan CAMPUS2-LINK-4821");
             Assert.Contains("== wvOnlineSoftwareActivity ==", page);
             Assert.Contains("url=http://203.0.113.10/DirectLogin.aspx?key1=" + HttpUtility.UrlEncode(Database.TripleDES("CAMPUS2@VALIDKEY@", "<ENCRYPTION_KEY>", true)), page);
-            Assert.Equal(1L, Convert.ToInt64(Sql("SELECT IsDeviceLinked FROM APP_CampusUsers WHERE cUserID = 'CAMPUS2'")));
+            Assert.Contains("&key3=" + HttpUtility.UrlEncode(Database.TripleDES("CAMPUS2-LINK-4821@VALIDKEY@", "<ENCRYPTION_KEY>", true)), page);
 
             var pdf = s.Do("page-download http://online.notes-portal.example/DownloadClassNotes.aspx?id=A&key=B application/pdf");
             Assert.Contains("== pdfViewerActivity ==", pdf);
@@ -231,7 +228,8 @@ namespace JalteVex.Tests
             Assert.True(s.Host.Exited);
 
             s.Restart();
-            Assert.Contains("== wvOnlineSoftwareActivity ==", s.Do("click btnSearch"));
+            Assert.Contains("== QR_Scanner_Activity ==", s.Do("click btnSearch"));
+            Assert.Contains("== wvOnlineSoftwareActivity ==", s.Do("scan CAMPUS2-LINK-4821"));
             Assert.Contains("== LoginActivity ==", s.Do("click NavUsrProLogout"));
         }
 

@@ -1257,14 +1257,6 @@ namespace JalteVex.nordario {
             return ((System.Data.DataTable)(results[0]));
         }
         
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_LinkCampusDevice", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
-        public bool gfncAPP_SVR_LinkCampusDevice(string pUserName, string pQRCode) {
-            object[] results = this.Invoke("gfncAPP_SVR_LinkCampusDevice", new object[] {
-                        pUserName,
-                        pQRCode});
-            return ((bool)(results[0]));
-        }
-        
         // END OF OPERATIONS
         private bool IsLocalFileSystemWebService(string url) {
             if (((url == null) 
