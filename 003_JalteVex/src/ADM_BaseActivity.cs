@@ -1,56 +1,17 @@
-using Android.App;
-using Android.Content;
-using Android.OS;
-using Android.Widget;
 using JalteVex.Class;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Threading;
-using System.Timers;
 
 namespace JalteVex
 {
     /// <summary>
-    /// What the added admin screens share: the timer connection watch, the logout button, the progress dialog and the way back.
+    /// The added admin screens: back to ADM_Home_Act, the campus's classes and lists of the school database.
     /// </summary>
-    public abstract class ADM_BaseActivity : Activity
+    public abstract class ADM_BaseActivity : BaseActivity
     {
-        static ProgressDialog progress;
-        Handler dialogHandler = new dialogHandlerHelper();
-        protected clsGlobal objclsGlobal;
         protected clsAdminGernal objclsAdminGernal = new clsAdminGernal();
-        ISharedPreferences prefs;
-        System.Timers.Timer timer = new System.Timers.Timer();
-        protected virtual Type BackActivity => typeof(ADM_Home_Act);
-
-        protected void SetContentAndWatch(int pLayoutID)
-        {
-            SetContentView(pLayoutID);
-            timer.Start();
-            timer.Interval = 10000;
-            timer.Elapsed += CheckConnection;
-            objclsGlobal = new clsGlobal();
-            ImageButton ibtnLogout = FindViewById<ImageButton>(Resource.Id.btnLogout);
-            ibtnLogout.Click += delegate
-            {
-                objclsGlobal.SetUserData1Details("", "");
-                prefs = Application.Context.GetSharedPreferences("PREF_NAME", FileCreationMode.Private);
-                ISharedPreferencesEditor editor = prefs.Edit();
-                editor.PutBoolean("REMEMBER", false);
-                editor.PutString("USER", "");
-                editor.PutString("PASS", "");
-                editor.Apply();
-                StartActivityAndStop(new Intent(this, typeof(LoginActivity)));
-            };
-        }
-
-        protected void StartActivityAndStop(Intent intent)
-        {
-            timer.Dispose();
-            timer.Stop();
-            StartActivity(intent);
-        }
+        protected override Type BackActivity => typeof(ADM_Home_Act);
 
         // The campus's classes (id, name), with "-- Select --" first when asked.
         protected List<Merchant> GetClassList(bool pWithSelect)
@@ -68,74 +29,6 @@ namespace JalteVex
                 foreach (DataRow dr in TempDT.Rows)
                     pItems.Add(new Merchant { MerchantId = long.Parse(dr[0].ToString()), ShopName = dr[1].ToString() + (TempDT.Columns.Count > 2 ? " (" + dr[2].ToString() + ")" : ""), ShopNameValue2 = TempDT.Columns.Count > 2 ? dr[2].ToString() : "" });
             return pItems;
-        }
-
-        protected void RunWithLoading(Action pFetch, Action pShow)
-        {
-            ShowLoadingMessage();
-            new Thread(new ThreadStart(delegate
-            {
-                pFetch();
-                HideLoadingMessage();
-                RunOnUiThread(pShow);
-            })).Start();
-        }
-
-        public override void OnBackPressed()
-        {
-            StartActivityAndStop(new Intent(this, BackActivity));
-        }
-
-        async void CheckConnection(object sender, ElapsedEventArgs e)
-        {
-            if (!clsGlobal.gfnc_CheckInternet())
-            {
-                RunOnUiThread(async () =>
-                {
-                    HideLoadingMessage();
-                    string myconn = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
-                    if ("OK" == myconn)
-                    {
-                        FinishAffinity();
-                        Java.Lang.JavaSystem.Exit(0);
-                    }
-                });
-            }
-        }
-
-        void ShowLoadingMessage()
-        {
-            progress = new ProgressDialog(this);
-            progress.Indeterminate = true;
-            progress.SetProgressStyle(ProgressDialogStyle.Spinner);
-            progress.SetMessage("Please wait...");
-            progress.SetCancelable(false);
-            progress.Show();
-        }
-
-        void HideLoadingMessage()
-        {
-            if (progress != null && progress.IsShowing)
-            {
-                dialogHandler.SendEmptyMessage(0);
-            }
-        }
-
-        public void AlertMsg(string pTitle, string pMSG)
-        {
-            AlertDialog alertDialog = new AlertDialog.Builder(this).Create();
-            alertDialog.SetMessage(pMSG);
-            alertDialog.SetTitle(pTitle);
-            alertDialog.Show();
-        }
-
-        public class dialogHandlerHelper : Handler
-        {
-            public override void HandleMessage(Message msg)
-            {
-                base.HandleMessage(msg);
-                progress.Dismiss();
-            }
         }
     }
 }

@@ -1257,7 +1257,6 @@ namespace JalteVex.nordario {
             return ((System.Data.DataTable)(results[0]));
         }
         
-        // END OF OPERATIONS
         private bool IsLocalFileSystemWebService(string url) {
             if (((url == null) 
                         || (url == string.Empty))) {
