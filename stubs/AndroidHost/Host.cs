@@ -83,7 +83,9 @@ namespace AndroidHost
                 case "item": return View<AdapterView>(args[0], v =>
                 {
                     int pos = int.Parse(args[1]);
-                    v.PerformItemClick(v.RawAdapter.GetView(pos, null, v), pos, v.RawAdapter.GetItemId(pos));
+                    var row = v.RawAdapter.GetView(pos, null, v);
+                    if (args.Length > 2) row.FindViewById(device.ResourceId("Id", args[2]))?.PerformClick();
+                    else v.PerformItemClick(row, pos, v.RawAdapter.GetItemId(pos));
                 });
                 case "expand": return View<ExpandableListView>(args[0], v => v.TapGroup(int.Parse(args[1])));
                 case "child": return View<ExpandableListView>(args[0], v => v.TapChild(int.Parse(args[1]), int.Parse(args[2])));
@@ -146,7 +148,8 @@ namespace AndroidHost
 
         string Web(Action<WebView> act)
         {
-            var w = device.Top?.ContentView?.All().OfType<WebView>().FirstOrDefault(x => x.Url != null && x.Shown);
+            var pages = device.Top?.ContentView?.All().OfType<WebView>().Where(x => x.Url != null).ToList();
+            var w = pages?.FirstOrDefault(x => x.Shown) ?? pages?.FirstOrDefault();   // a full-screen video covers its page
             if (w == null) return "no web page shown";
             act(w);
             return null;

@@ -27,18 +27,6 @@ namespace JalteVex.Tests
             return s.Do("click login_button");
         }
 
-        // Taps a button in a list row, as a finger on the row's button would.
-        string ClickInRow(int list, int pos, int button)
-        {
-            s.Host.Device.Run(() =>
-            {
-                var lv = s.Host.Current.FindViewById<ListView>(list);
-                lv.Adapter.GetView(pos, null, lv).FindViewById<Button>(button).PerformClick();
-            });
-            s.Host.Device.WaitIdle();
-            return s.Screen;
-        }
-
         object Sql(string sql, params object[] args) => s.Service.Db.Scalar("nordario_myschool", sql, args);
 
         [Fact] // J30
@@ -132,21 +120,19 @@ namespace JalteVex.Tests
             Assert.Contains("MATHEMATICS | Table of 7", notes);
             Assert.DoesNotContain("Old notes", notes);
 
-            var pdf = ClickInRow(Resource.Id.listviewNotes, 0, Resource.Id.btnReadNotes);
+            var pdf = s.Do("item listviewNotes 0 btnReadNotes");
             Assert.Contains("== pdfViewerActivity ==", pdf);
             Assert.Contains("url=http://online.notes-portal.example/DownloadClassNotes.aspx?id=", pdf);
             Assert.Contains("&key=" + HttpUtility.UrlEncode(Database.TripleDES("NOTE-0001", "<TRIPLEDES_KEY>", true)), pdf);
             Assert.Contains("== STUD_Today_NotesActivity ==", s.Do("back"));
 
-            var video = ClickInRow(Resource.Id.listviewNotes, 1, Resource.Id.btnPlayVideo);
+            var video = s.Do("item listviewNotes 1 btnPlayVideo");
             Assert.Contains("== WebViewNotesActivity ==", video);
             Assert.Contains("url=http://video.school.example/table7", video);
             Assert.Contains("Your notes is downloading...", s.Do("page-download http://video.school.example/notes.pdf application/pdf"));
             Assert.Contains("#myLayout RelativeLayout (gone)", s.Do("page-fullscreen on"));
             Assert.Equal(Android.Content.PM.ScreenOrientation.Landscape, s.Host.Current.RequestedOrientation);
-            // the page's "exit full screen" (the host finds no shown page while the video covers it)
-            s.Host.Device.Run(() => s.Host.Current.FindViewById<Android.Webkit.WebView>(Resource.Id.webView1).WebChromeClient.OnHideCustomView());
-            Assert.DoesNotContain("#myLayout RelativeLayout (gone)", s.Screen);
+            Assert.DoesNotContain("#myLayout RelativeLayout (gone)", s.Do("page-fullscreen off"));
             Assert.Equal(Android.Content.PM.ScreenOrientation.Portrait, s.Host.Current.RequestedOrientation);
         }
 
