@@ -8,9 +8,10 @@ while [ $# -gt 1 ]; do
   case "$1" in --port) port=$2 ;; --db) db=$2 ;; --data) dev=$2 ;; esac
   shift 2
 done
-mkdir -p data "$(dirname "$db")" "$dev"
-mono stubs/PrinoRiaUpdatesService/bin/Debug/net48/PrinoRiaUpdatesService.exe --port "$port" --db "$db" > data/service.log 2>&1 &
+mkdir -p "$(dirname "$db")" "$dev"
+log=$db.log   # the service's log, beside its data file
+mono stubs/PrinoRiaUpdatesService/bin/Debug/net48/PrinoRiaUpdatesService.exe --port "$port" --db "$db" > "$log" 2>&1 &
 svc=$!
 trap 'kill $svc 2>/dev/null' EXIT
-for i in $(seq 50); do grep -q "replacement on" data/service.log 2>/dev/null && break; sleep 0.2; done
+for i in $(seq 50); do grep -q "replacement on" "$log" 2>/dev/null && break; sleep 0.2; done
 http_proxy=http://127.0.0.1:$port mono stubs/AndroidHost/bin/Debug/net48/AndroidHost.exe 003_JalteVex/bin/Debug/net48/JalteVex.dll --data "$dev"

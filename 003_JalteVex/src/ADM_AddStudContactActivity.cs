@@ -21,19 +21,13 @@ namespace JalteVex
             SetContentAndWatch(Resource.Layout.ADM_AddStudContactLayout);
             ListView lvContacts = FindViewById<ListView>(Resource.Id.lvContacts);
             lvContacts.ChoiceMode = ChoiceMode.Multiple;
-            List<Merchant> pClassName = GetClassList(true);
-            Spinner spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerClass);
-            spinnerClass.ItemSelected += (sender, e) => RunWithLoading(
-                () => pStudents = GetItemList("SELECT nStudentInSessionID,cStudentName,cMobileNo FROM GetStudentFullName WHERE nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString()
-                    + " AND cSession='" + objclsGlobal.GetCurrentSession() + "'" + (e.Position > 0 ? " AND nClassID=" + pClassName[e.Position].MerchantId.ToString() : "")
-                    + " AND ISNULL(cIsCanceled,0)=0 AND ISNULL(IsTCGiven,0)=0 ORDER BY cStudentName"),
-                () =>
-                {
-                    lvContacts.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleListItemMultipleChoice, pStudents);
-                    for (int i = 0; i < pStudents.Count; i++)
-                        lvContacts.SetItemChecked(i, true);
-                });
-            spinnerClass.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleSpinnerItem, pClassName);
+            ShowStudentsOfClass("cMobileNo", pList =>
+            {
+                pStudents = pList;
+                lvContacts.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleListItemMultipleChoice, pStudents);
+                for (int i = 0; i < pStudents.Count; i++)
+                    lvContacts.SetItemChecked(i, true);
+            });
             FindViewById<Button>(Resource.Id.btnDone).Click += delegate
             {
                 Intent intent = new Intent(this, typeof(ADM_SendSMSActivity));

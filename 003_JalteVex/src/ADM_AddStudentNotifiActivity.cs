@@ -21,14 +21,11 @@ namespace JalteVex
             SetContentAndWatch(Resource.Layout.ADM_AddStudentNotifiLayout);
             ListView lvStudents = FindViewById<ListView>(Resource.Id.lvStudents);
             lvStudents.ChoiceMode = ChoiceMode.Multiple;
-            List<Merchant> pClassName = GetClassList(true);
-            Spinner spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerClass);
-            spinnerClass.ItemSelected += (sender, e) => RunWithLoading(
-                () => pStudents = GetItemList("SELECT nStudentInSessionID,cStudentName,cClassName FROM GetStudentFullName WHERE nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString()
-                    + " AND cSession='" + objclsGlobal.GetCurrentSession() + "'" + (e.Position > 0 ? " AND nClassID=" + pClassName[e.Position].MerchantId.ToString() : "")
-                    + " AND ISNULL(cIsCanceled,0)=0 AND ISNULL(IsTCGiven,0)=0 ORDER BY cStudentName"),
-                () => lvStudents.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleListItemMultipleChoice, pStudents));
-            spinnerClass.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleSpinnerItem, pClassName);
+            ShowStudentsOfClass("cClassName", pList =>
+            {
+                pStudents = pList;
+                lvStudents.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleListItemMultipleChoice, pStudents);
+            });
             FindViewById<Button>(Resource.Id.btnDone).Click += delegate
             {
                 string[] pStudSessionIDs = pStudents.Where((m, i) => lvStudents.IsItemChecked(i)).Select(m => m.MerchantId.ToString()).ToArray();

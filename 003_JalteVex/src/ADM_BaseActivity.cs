@@ -1,3 +1,4 @@
+using Android.Widget;
 using JalteVex.Class;
 using System;
 using System.Collections.Generic;
@@ -18,6 +19,19 @@ namespace JalteVex
         {
             string pSQL = "SELECT nClassID,cClassName FROM ClassMaster WHERE nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " ORDER BY nSortOrder,cClassName";
             return pWithSelect ? objclsGlobal.GetSpinerItemListWithSelect(pSQL) : objclsGlobal.GetSpinerItemListWithOutSelect(pSQL);
+        }
+
+        // The class spinner: each class chosen (or all) loads its current students (id, name, pDetailColumn) and hands them to pShow.
+        protected void ShowStudentsOfClass(string pDetailColumn, Action<List<Merchant>> pShow)
+        {
+            List<Merchant> pClassName = GetClassList(true), pStudents = null;
+            Spinner spinnerClass = FindViewById<Spinner>(Resource.Id.spinnerClass);
+            spinnerClass.ItemSelected += (sender, e) => RunWithLoading(
+                () => pStudents = GetItemList("SELECT nStudentInSessionID,cStudentName," + pDetailColumn + " FROM GetStudentFullName WHERE nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString()
+                    + " AND cSession='" + objclsGlobal.GetCurrentSession() + "'" + (e.Position > 0 ? " AND nClassID=" + pClassName[e.Position].MerchantId.ToString() : "")
+                    + " AND ISNULL(cIsCanceled,0)=0 AND ISNULL(IsTCGiven,0)=0 ORDER BY cStudentName"),
+                () => pShow(pStudents));
+            spinnerClass.Adapter = new ArrayAdapter<Merchant>(this, Android.Resource.Layout.SimpleSpinnerItem, pClassName);
         }
 
         // Rows of the school database (id, name[, detail]) as list items "name (detail)", the detail kept as ShopNameValue2.

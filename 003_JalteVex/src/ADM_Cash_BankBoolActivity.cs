@@ -17,6 +17,7 @@ namespace JalteVex
     {
         Int32 pCompanyID = 0;
         DataTable TempDT;
+        string pCashBal, pBankBal, pTodayIncome, pTodayExpenses;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -26,7 +27,14 @@ namespace JalteVex
             Spinner spinnerCompany = FindViewById<Spinner>(Resource.Id.spinnerCompany);
             spinnerCompany.ItemSelected += (sender, e) => pCompanyID = int.Parse(pCompany.ElementAt(e.Position).MerchantId.ToString());
             spinnerCompany.Adapter = new ArrayAdapter(this, Android.Resource.Layout.SimpleSpinnerItem, pCompany);
-            Action pSearch = () => RunWithLoading(() => TempDT = objclsAdminGernal.GetCashAndBankBook(pCompanyID), FillBook);
+            Action pSearch = () => RunWithLoading(() =>
+            {
+                TempDT = objclsAdminGernal.GetCashAndBankBook(pCompanyID);
+                pCashBal = objclsAdminGernal.GetCashBalanceString();
+                pBankBal = objclsAdminGernal.GetBankBalanceString();
+                pTodayIncome = objclsAdminGernal.GetTodayIncomeBalanceString();
+                pTodayExpenses = objclsAdminGernal.GetTodayExpensesBalanceString();
+            }, FillBook);
             FindViewById<Button>(Resource.Id.btnSearch).Click += delegate { pSearch(); };
             if (pCompany.Count > 0)
             {
@@ -36,6 +44,10 @@ namespace JalteVex
         }
         void FillBook()
         {
+            FindViewById<TextView>(Resource.Id.txtCashBalance).Text = "Cash Balance : " + pCashBal;
+            FindViewById<TextView>(Resource.Id.txtBankBalance).Text = "Bank Balance : " + pBankBal;
+            FindViewById<TextView>(Resource.Id.txtTodayIncome).Text = "Today's Income : " + pTodayIncome;
+            FindViewById<TextView>(Resource.Id.txtTodayExpenses).Text = "Today's Expenses : " + pTodayExpenses;
             LinearLayout MainLayout = FindViewById<LinearLayout>(Resource.Id.linearCBMain);
             MainLayout.RemoveAllViews();
             foreach (DataRow drTable in TempDT.Rows)

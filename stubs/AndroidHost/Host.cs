@@ -140,8 +140,9 @@ namespace AndroidHost
         {
             int n = device.ResourceId("Id", id);
             if (n == 0) return "no id " + id;
-            var v = TopDialog()?.View?.FindViewById(n) ?? device.Top?.FindViewById(n);
-            if (!(v is T t)) return v == null ? "no view " + id + " on screen" : id + " is a " + v.GetType().Name;
+            var dialog = TopDialog();   // a dialog that is showing takes the taps
+            var v = dialog != null ? dialog.View?.FindViewById(n) : device.Top?.FindViewById(n);
+            if (!(v is T t)) return v != null ? id + " is a " + v.GetType().Name : dialog != null ? "a dialog covers " + id : "no view " + id + " on screen";
             act(t);
             return null;
         }
@@ -151,6 +152,7 @@ namespace AndroidHost
             var pages = device.Top?.ContentView?.All().OfType<WebView>().Where(x => x.Url != null).ToList();
             var w = pages?.FirstOrDefault(x => x.Shown) ?? pages?.FirstOrDefault();   // a full-screen video covers its page
             if (w == null) return "no web page shown";
+            if (TopDialog() != null) return "a dialog covers the page";
             act(w);
             return null;
         }

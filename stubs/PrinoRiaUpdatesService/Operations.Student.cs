@@ -1,4 +1,4 @@
-// PrinoRiaUpdates operations of the student screens (clsStudentGernal): profile, diary, notifications, exam marks and time table; the campus device link of the QR scan.
+// PrinoRiaUpdates operations of the student screens (clsStudentGernal): profile, diary, notifications, exam marks and time table.
 using System;
 using System.Data;
 using System.Linq;

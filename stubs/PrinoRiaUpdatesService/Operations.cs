@@ -15,16 +15,15 @@ namespace PrinoRiaUpdatesService
         public Operations(Server server) { Server = server; Db = server.Db; }
 
         // The login user id ("UID") with its client, campus, session and board; null when unknown.
-        protected DataRow FindUser(string pUserName)
-        {
-            var t = Db.Table(Main, "SELECT U.*, C.cCurrentSession AS cSession, C.cBoardName FROM APP_Users U JOIN APP_Campus C ON C.nCampusID = U.nCampusID WHERE U.cUserID = @p0", pUserName ?? "");
-            return t.Rows.Count > 0 ? t.Rows[0] : null;
-        }
-        protected DataRow User(string pUserName) => FindUser(pUserName) ?? throw new ArgumentException("Unknown user " + pUserName);
+        DataTable Users(string pUserName) =>
+            Db.Table(Main, "SELECT U.*, C.cCurrentSession AS cSession, C.cBoardName FROM APP_Users U JOIN APP_Campus C ON C.nCampusID = U.nCampusID WHERE U.cUserID = @p0", pUserName ?? "");
+        protected DataRow FindUser(string pUserName) { var t = Users(pUserName); return t.Rows.Count > 0 ? t.Rows[0] : null; }
+        // An unknown user (logged out, say) is a row of nulls: the queries find nothing for it, as a real service's would.
+        protected DataRow User(string pUserName) { var t = Users(pUserName); return t.Rows.Count > 0 ? t.Rows[0] : t.NewRow(); }
 
-        // The user's own database: "My<ClientID>".
-        protected static string My(DataRow user) => "My" + user["nClientID"];
-        protected static long Campus(DataRow user) => Convert.ToInt64(user["nCampusID"]);
+        // The user's own database: "My<ClientID>" (the main one for an unknown user).
+        protected static string My(DataRow user) => user["nClientID"] is DBNull ? Main : "My" + user["nClientID"];
+        protected static long Campus(DataRow user) => L(user["nCampusID"]);
         protected static long L(object v) => v == null || v == DBNull.Value ? 0 : Convert.ToInt64(v);
         protected static string Money(object v) => (v == null || v == DBNull.Value ? 0m : Convert.ToDecimal(v, Inv)).ToString("0.00", Inv);
 

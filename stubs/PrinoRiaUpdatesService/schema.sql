@@ -30,9 +30,10 @@ CREATE TABLE StudentMaster(nStudentID INTEGER PRIMARY KEY, cScholarNo TEXT, cStu
   dDOB DATETIME, dAddmissionDate DATETIME, PermanentAddress TEXT, cMobileNo TEXT);
 CREATE TABLE StudentInSession(nStudentInSessionId INTEGER PRIMARY KEY, nStudentID INTEGER, nCampusID INTEGER, cSession TEXT, nClassID INTEGER,
   nRollNo INTEGER, bCancelflag BIT DEFAULT 0, bTCflag BIT DEFAULT 0);
+-- GetStudentFullName; the admin student list reads the cancelled / TC flags under the names that list uses, and the class order.
 CREATE VIEW GetStudentFullName AS SELECT S.nStudentInSessionId, M.nStudentID, S.nCampusID, S.cSession, S.nClassID, C.cClassName, S.nRollNo,
   M.cScholarNo, M.cStudentName, M.cFatherName, M.cMotherName, M.cGender, M.dDOB, M.dAddmissionDate, M.PermanentAddress, M.cMobileNo,
-  S.bCancelflag, S.bTCflag
+  S.bCancelflag, S.bTCflag, S.bCancelflag AS cIsCanceled, S.bTCflag AS IsTCGiven, C.nSortOrder AS nClassLevelID
   FROM StudentInSession S JOIN StudentMaster M ON M.nStudentID = S.nStudentID LEFT JOIN ClassMaster C ON C.nClassID = S.nClassID;
 CREATE TABLE HREmpRegistration(nEmployeeID INTEGER PRIMARY KEY, cEmpCode TEXT, nCampusID INTEGER, cEmpName TEXT, cFatherName TEXT, cGender TEXT,
   dDOB DATETIME, dJoiningDate DATETIME, cDesignation TEXT, cDepartment TEXT, cMobileNo TEXT, cEmail TEXT, cAddress TEXT, IsActive BIT DEFAULT 1);
@@ -58,11 +59,3 @@ CREATE TABLE ExamMaster(nExamID INTEGER PRIMARY KEY, nExamGroupID INTEGER, nCamp
 CREATE TABLE ExamMarks(nExamID INTEGER, nStudentInSessionId INTEGER, nSubjectID INTEGER, nSubSubjectID INTEGER, nMarks NUMERIC);
 CREATE TABLE ExamTimeTable(nExamID INTEGER, nClassID INTEGER, nSubjectID INTEGER, dExamDate DATETIME, cExamTime TEXT);
 CREATE TABLE StudentAttendance(nStudentInSessionId INTEGER, dAttendDate DATETIME, cStatus TEXT);
-
--- admin
--- GetStudentFullName as the admin student list reads it: also the cancelled / TC flags under the names that list uses, and the class order.
-DROP VIEW GetStudentFullName;
-CREATE VIEW GetStudentFullName AS SELECT S.nStudentInSessionId, M.nStudentID, S.nCampusID, S.cSession, S.nClassID, C.cClassName, S.nRollNo,
-  M.cScholarNo, M.cStudentName, M.cFatherName, M.cMotherName, M.cGender, M.dDOB, M.dAddmissionDate, M.PermanentAddress, M.cMobileNo,
-  S.bCancelflag, S.bTCflag, S.bCancelflag AS cIsCanceled, S.bTCflag AS IsTCGiven, C.nSortOrder AS nClassLevelID
-  FROM StudentInSession S JOIN StudentMaster M ON M.nStudentID = S.nStudentID LEFT JOIN ClassMaster C ON C.nClassID = S.nClassID;

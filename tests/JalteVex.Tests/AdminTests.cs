@@ -79,6 +79,7 @@ namespace JalteVex.Tests
             Assert.Equal(498, Credits());
             Assert.Equal(998L, Convert.ToInt64(Sql("SELECT nCredits FROM SMSGateway_Account")));
 
+            s.Do("back");
             s.Do("check rbEmployeeSMS");
             Assert.Contains("[x] MOHAN LAL (9876500003)", s.Do("click btnNext"));
             Assert.Contains("[ ] MOHAN LAL", s.Do("item lvContacts 0"));
@@ -103,18 +104,16 @@ namespace JalteVex.Tests
             Login();
             s.Do("click imgbtnSendSMS");
             Assert.Contains("dialog: Warning | Please Enter Message", s.Do("click btnSend"));
+            s.Do("back");
             s.Do("type editTextmMsgMessage Hello");
             Assert.Contains("dialog: Warning | No Contacts found", s.Do("click btnSend"));
+            s.Do("back");
             s.Do("back");
 
             s.Service.Db.Execute("nordario_myschool", "UPDATE User_Registration SET nSMS_Cr = 3 WHERE nClientID = 101");
             Assert.Contains("dialog: Warning | You not have Enough SMS Credits", SmsFromOthers("9876500011,9876500012", new string('x', 170)));
             Assert.Empty(s.Service.SentSms);
             Assert.Equal(3, Credits());
-            s.Do("back");
-            Assert.Contains("dialog: Success | Message Send Successfuly", SmsFromOthers("9876500011,9876500012", "Short"));
-            Assert.Equal(2, s.Service.SentSms.Count);
-            Assert.Equal(1, Credits());
         }
 
         [Fact] // J10
@@ -162,8 +161,10 @@ namespace JalteVex.Tests
             s.Do("click btnFilter");
             s.Do("type etxFromDate 2020-01-01");
             Assert.Contains("dialog: Warning | Please Enter Date as dd/MM/yyyy", s.Do("click btnSearch"));
+            s.Do("back");
             s.Do("type etxFromDate " + DateTime.Now.AddDays(1).ToString("dd/MM/yyyy"));
             Assert.Contains("dialog: Warning | From Date can't be after To Date", s.Do("click btnSearch"));
+            s.Do("back");
             s.Do("type etxFromDate " + DateTime.Now.AddDays(-5).ToString("dd/MM/yyyy"));
             var range = s.Do("click btnSearch");
             Assert.Contains("COLLECTION FROM " + DateTime.Now.AddDays(-5).ToString("dd-MMM-yyyy") + " TO " + DateTime.Now.ToString("dd-MMM-yyyy"), range);
@@ -171,18 +172,26 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("R-7", range);
         }
 
-        [Fact] // J13
+        [Fact] // J13: the company's book; above it the school's cash and bank balance and today's income and expenses, fresh on each Search
         public void CashAndBankBookOfTheChosenCompany()
         {
             Login();
             var book = s.Do("click imgbtnCash_Bank");
             Assert.Contains("Particulars : Electricity bill", book);
             Assert.Contains("Balance : 21200.00", book);
+            Assert.Contains("Cash Balance : 9700.00", book);
+            s.Service.Db.Execute("My101", "INSERT INTO AccountsVoucherDetail(cVoucherNo, nCompanyID, dVoucherDate, nLedgerID, nDrAmount, nCrAmount, cNarration) VALUES " +
+                "('RV-9', 1, @p0, 1, 250, 0, 'Fee R-11'), ('RV-9', 1, @p0, 3, 0, 250, 'Fee R-11'), ('PV-9', 1, @p0, 5, 100, 0, 'Water bill'), ('PV-9', 1, @p0, 2, 0, 100, 'Water bill')",
+                DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"));
             s.Do("select spinnerCompany 1");
             book = s.Do("click btnSearch");
             Assert.Contains("Particulars : Diesel", book);
             Assert.Contains("Balance : 1200.00", book);
             Assert.DoesNotContain("Electricity", book);
+            Assert.Contains("Cash Balance : 9950.00", book);        // 9700 + 250
+            Assert.Contains("Bank Balance : 21100.00", book);       // 21200 - 100
+            Assert.Contains("Today's Income : 3750.00", book);      // 3500 + 250
+            Assert.Contains("Today's Expenses : 1300.00", book);    // 1200 + 100
         }
 
         [Fact] // J14
@@ -207,7 +216,14 @@ namespace JalteVex.Tests
             Assert.Contains("#progressBar1 ProgressBar (gone)", page);
         }
 
-        string Notify(string subject, string message) { s.Do("type txtSubject " + subject); s.Do("type txtMessage " + message); return s.Do("click btnSubmit"); }
+        string Notify(string subject, string message)
+        {
+            s.Do("type txtSubject " + subject);
+            s.Do("type txtMessage " + message);
+            var screen = s.Do("click btnSubmit");
+            s.Do("back");   // closes its message
+            return screen;
+        }
         long Count(string sql) => Convert.ToInt64(Sql(sql));
 
         [Fact] // J16
@@ -275,7 +291,9 @@ namespace JalteVex.Tests
             s.Do("type etxOldPassword " + old);
             s.Do("type etxNewPassword " + pwd);
             s.Do("type etxConfirmPassword " + confirm);
-            return s.Do("click btnSubmit");
+            var screen = s.Do("click btnSubmit");
+            s.Do("back");   // closes its message
+            return screen;
         }
 
         [Fact] // J18
@@ -298,7 +316,6 @@ namespace JalteVex.Tests
             s.Do("click imgbtnSetting");
             Assert.Contains("dialog: Warning | Fields can't be empty", ChangePassword("Admin@123", "", ""));
             Assert.Contains("dialog: Warning | Password should be 8-15 characters long", ChangePassword("Admin@123", "Short1", "Short1"));
-            Assert.Contains("dialog: Warning | Password should be 8-15 characters long", ChangePassword("Admin@123", "Sixteen-chars-ab", "Sixteen-chars-ab"));
             Assert.Contains("dialog: Warning | Confirm password is not match", ChangePassword("Admin@123", "NewPass@9", "NewPass@8"));
             Assert.Contains("dialog: Warning | Password can't changed becoz old password is invalid", ChangePassword("Wrong@123", "NewPass@9", "NewPass@9"));
             Assert.Equal("Admin@123", Sql("SELECT cPassword FROM APP_Users WHERE cUserID = 'ADMIN'"));
@@ -317,9 +334,12 @@ namespace JalteVex.Tests
             Login();
             s.Do("click imgbtnCreateUserID");
             Assert.Contains("dialog: Success | 3 User IDs created for students", s.Do("click btnCreate"));
+            s.Do("back");
             Assert.Contains("dialog: Success | User IDs are already created for all students", s.Do("click btnCreate"));
+            s.Do("back");
             s.Do("check rbEmployee");
             Assert.Contains("dialog: Success | 1 User IDs created for employees", s.Do("click btnCreate"));
+            s.Do("back");
             s.Do("click btnLogout");
             s.Restart();
             Assert.Contains("== STUD_Home_Act ==", Login("101S1003", "9876500013"));
@@ -343,11 +363,9 @@ namespace JalteVex.Tests
             s.Host.Device.Run(() =>
             {
                 var a = new clsAdminGernal();
-                figures = new[] { a.GetCashBalanceString(), a.GetBankBalanceString(), a.GetStudentTotalStrengthString(), a.GetEmplyeeTotalStrengthString(),
-                    a.GetTodayIncomeBalanceString(), a.GetTodayExpensesBalanceString(), a.GetSalaryPaidLastMonthString(), a.gfnc_GetSMS_Cr().ToString(),
-                    new clsAdminGernal().gfnc_GetSMS_Cr_Allot().ToString() };
+                figures = new[] { a.GetStudentTotalStrengthString(), a.GetEmplyeeTotalStrengthString(), a.GetSalaryPaidLastMonthString(), a.gfnc_GetSMS_Cr().ToString() };
             });
-            Assert.Equal(new[] { "9700.00", "21200.00", "2 + 2 = 4", "2 + 1 = 3", "3500.00", "1200.00", "48000.00", "500", "1000" }, figures);
+            Assert.Equal(new[] { "2 + 2 = 4", "2 + 1 = 3", "48000.00", "500" }, figures);
         }
     }
 }

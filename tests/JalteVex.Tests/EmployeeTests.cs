@@ -152,13 +152,17 @@ namespace JalteVex.Tests
             s.Do("type etxNewPassword short");
             s.Do("type etxConfirmPassword short");
             Assert.Contains("Password should be 8-15 characters long", s.Do("click btnSubmit"));
+            s.Do("back");
             s.Do("type etxNewPassword Emp@5678x");
             Assert.Contains("Confirm password is not match", s.Do("click btnSubmit"));
+            s.Do("back");
             s.Do("type etxConfirmPassword Emp@5678x");
             s.Do("type etxOldPassword wrong");
             Assert.Contains("old password is invalid", s.Do("click btnSubmit"));
+            s.Do("back");
             s.Do("type etxOldPassword Emp@1234");
             Assert.Contains("dialog: Success | Password changed successfully", s.Do("click btnSubmit"));
+            s.Do("back");
             s.Do("click btnLogout");
             Assert.Contains("== EMP_Home_Act ==", Login("EMP1", "Emp@5678x"));
         }
@@ -169,6 +173,7 @@ namespace JalteVex.Tests
             Login();
             Assert.Contains("Class : I-A", s.Do("click ibCreateUserID"));
             Assert.Contains("dialog: Success | 1 User IDs created for students of your class", s.Do("click btnCreate"));
+            s.Do("back");
             Assert.Equal("101S1002", Sql("nordario_myschool", "SELECT cUserID FROM APP_Users WHERE cUserType = 'MYS' AND cUserCode = '2'"));
             Assert.Equal(2L, Sql("nordario_myschool", "SELECT COUNT(*) FROM APP_Users WHERE cUserType = 'MYS'")); // not class II-A's
             Assert.Contains("already created for all students", s.Do("click btnCreate"));

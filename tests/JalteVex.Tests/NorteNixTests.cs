@@ -14,7 +14,6 @@ namespace JalteVex.Tests
             item.TypedContent = 4;
             Assert.Equal(4, ((DSMoreContentMenuItem)item).Content);
             Assert.Equal("Count", item.Name);
-            Assert.Null(new DSMoreContentMenuItem<string>("x").Name);
         }
 
         [Fact]

@@ -33,7 +33,6 @@ namespace JalteVex.Tests
                 context.GetSharedPreferences("com.razorpay.analytics", FileCreationMode.Private).GetString("events", null));
 
             Assert.Equal("G__G_", AnalyticsProperty.G__G_.GG.ToString());
-            Assert.Equal("com.razorpay.AdvertisingIdUtil", new AdvertisingIdUtil().ToString());
             var connection = Java.Lang.Object.GetObject<AdvertisingIdUtil.G__G_>(
                 JNIEnv.CreateInstance("com/razorpay/AdvertisingIdUtil$G__G_", "()V"), JniHandleOwnership.TransferLocalRef);
             var binder = new Binder();

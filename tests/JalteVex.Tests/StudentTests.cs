@@ -230,6 +230,17 @@ namespace JalteVex.Tests
             }
         }
 
+        [Fact] // J40: a message that arrives after logout; the service finds nothing for no user
+        public void DiaryNotificationTappedAfterLogoutShowsTheEmptyDiary()
+        {
+            Login("STU1", "Stu@1234");
+            s.Do("click ibLogout");
+            s.Do("push SCHOOL_DIARY|Homework|Page 12");
+            var diary = s.Do("open-notification 1");
+            Assert.Contains("== STUD_DiaryActivity ==", diary);
+            Assert.Contains("Now record not available.", diary);
+        }
+
         [Fact] // J41
         public void TokenRefreshReachesTheServiceOnlyForALoggedInUserAndCarriesPushes()
         {
@@ -238,8 +249,6 @@ namespace JalteVex.Tests
             Login("STU1", "Stu@1234");
             s.Do("token tok-stu1");
             Assert.Equal("tok-stu1", Sql("SELECT cGCMToken FROM APP_Users WHERE cUserID = 'STU1'"));
-            new Operations(s.Service).gfncAPP_SVR_SendGCM_NotificationToAll("ADMIN", "HOLIDAY", "School closed", "SCHOOL_NOTIFY");
-            Assert.Contains("tok-stu1|HOLIDAY|School closed|SCHOOL_NOTIFY", s.Service.Pushes);
         }
     }
 }

@@ -530,7 +530,7 @@ namespace JalteVex.nordario {
         }
         
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalStudent", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalStudent", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalStudent(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalStudent", new object[] {
                         pUserName});
@@ -556,7 +556,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalBoys", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalBoys", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalBoys(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalBoys", new object[] {
                         pUserName});
@@ -582,7 +582,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalGirls", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalGirls", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalGirls(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalGirls", new object[] {
                         pUserName});
@@ -608,7 +608,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployee", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalEmployee(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalEmployee", new object[] {
                         pUserName});
@@ -634,7 +634,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployeeMale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployeeMale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalEmployeeMale(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalEmployeeMale", new object[] {
                         pUserName});
@@ -660,7 +660,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployeeFemale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalEmployeeFemale", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalEmployeeFemale(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalEmployeeFemale", new object[] {
                         pUserName});
@@ -686,7 +686,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTodayIncomeAndExpneses", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTodayIncomeAndExpneses", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTodayIncomeAndExpneses(string pUserName, bool pIfIncome) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTodayIncomeAndExpneses", new object[] {
                         pUserName,
@@ -714,7 +714,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetEmployeeSalaryLastMonthPaid", new object[] {
                         pUserName});
@@ -740,7 +740,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTrial_OR_CashAndBankBook", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTrial_OR_CashAndBankBook", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable gfncAPP_SVR_GetTrial_OR_CashAndBankBook(string pUserName, int pCompanyID, string pBookName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTrial_OR_CashAndBankBook", new object[] {
                         pUserName,
@@ -770,7 +770,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalCashBankBalance", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetTotalCashBankBalance", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_GetTotalCashBankBalance(string pUserName, bool pIfCashBal) {
             object[] results = this.Invoke("gfncAPP_SVR_GetTotalCashBankBalance", new object[] {
                         pUserName,
@@ -798,7 +798,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentFeeDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentFeeDetail", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable gfncAPP_SVR_GetStudentFeeDetail(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetStudentFeeDetail", new object[] {
                         pUserName});
@@ -824,7 +824,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentCalendar", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetStudentCalendar", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable gfncAPP_SVR_GetStudentCalendar(string pUserName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetStudentCalendar", new object[] {
                         pUserName});
@@ -850,7 +850,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetDataTable", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_GetDataTable", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public System.Data.DataTable gfncAPP_SVR_GetDataTable(string pStrSql, string pDBName) {
             object[] results = this.Invoke("gfncAPP_SVR_GetDataTable", new object[] {
                         pStrSql,
@@ -878,7 +878,7 @@ namespace JalteVex.nordario {
             }
         }
 
-        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_TripleDESDecode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        [global::System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/gfncAPP_SVR_TripleDESDecode", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         public string gfncAPP_SVR_TripleDESDecode(string value, string key) {
             object[] results = this.Invoke("gfncAPP_SVR_TripleDESDecode", new object[] {
                         value,

@@ -7,7 +7,7 @@ using Android.Runtime;
 
 namespace Android.App
 {
-    public enum Result { Canceled = 0, FirstUser = 1, Ok = -1 }
+    public enum Result { Canceled = 0, Ok = -1 }
 
     [AttributeUsage(AttributeTargets.Class)]
     public sealed partial class ActivityAttribute : Attribute
@@ -17,7 +17,6 @@ namespace Android.App
         public string Icon { get; set; }
         public string Theme { get; set; }
         public bool NoHistory { get; set; }
-        public Content.PM.ScreenOrientation ScreenOrientation { get; set; }
         public Content.PM.ConfigChanges ConfigurationChanges { get; set; }
     }
 
@@ -40,22 +39,18 @@ namespace Android.App
         internal Intent ResultData;
         internal bool Resumed, Destroyed;
         public View ContentView { get; private set; }
-        public Window Window { get; }
         public Content.PM.ScreenOrientation RequestedOrientation { get; set; }
         public LayoutInflater LayoutInflater => LayoutInflater.From(this);
 
-        public Activity() { Window = new Window(this); }
-
         internal void Create() { OnCreate(null); Resume(); }
-        internal void Pause() { if (Resumed) { Resumed = false; OnPause(); } }
+        // A request that left the app is dropped once its activity is left.
+        internal void Pause() { Resumed = false; if (Device.Current.PendingResult?.Item1 == this) Device.Current.PendingResult = null; }
         internal void Resume() { if (!Resumed && !Destroyed && Device.Current.Top == this) { Resumed = true; OnResume(); } }
-        internal void Destroy() { if (Destroyed) return; Pause(); Destroyed = true; OnDestroy(); }
+        internal void Destroy() { if (Destroyed) return; Pause(); Destroyed = true; }
         internal void ActivityResult(int code, Result result, Intent data) => OnActivityResult(code, result, data);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnResume() { }
-        protected virtual void OnPause() { }
-        protected virtual void OnDestroy() { }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
 
@@ -64,35 +59,24 @@ namespace Android.App
         public void SetResult(Result resultCode) => SetResult(resultCode, null);
         public void SetResult(Result resultCode, Intent data) { ResultCode = resultCode; ResultData = data; }
         public virtual void StartActivityForResult(Intent intent, int requestCode) => Device.Current.StartActivity(this, intent, requestCode);
-        public void StartActivityForResult(Type type, int requestCode) => StartActivityForResult(new Intent(this, type), requestCode);
 
         public virtual void SetContentView(int layoutResID) => SetContentView(LayoutInflater.Inflate(layoutResID, null));
         public virtual void SetContentView(View view) { ContentView = view; }
         public View FindViewById(int id) => ContentView?.FindViewById(id);
         public T FindViewById<T>(int id) where T : View => (T)FindViewById(id);
         public void RunOnUiThread(Action action) { var d = Device.Current; if (d.OnUiThread) action(); else d.Post(action); }
-        public void RunOnUiThread(Java.Lang.IRunnable action) => RunOnUiThread(action.Run);
-    }
-
-    public partial class Window
-    {
-        readonly Activity owner;
-        internal Window(Activity owner) { this.owner = owner; }
-        public void AddFlags(WindowManagerFlags flags) { }
-        public void SetFlags(WindowManagerFlags flags, WindowManagerFlags mask) { }
     }
 }
 
 namespace Android.Views
 {
     public class ContextThemeWrapper : ContextWrapper { }
-    [Flags] public enum WindowManagerFlags { Fullscreen = 1024, KeepScreenOn = 128, Secure = 8192 }
 }
 
 namespace Android.Content.PM
 {
-    public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1, Sensor = 4 }
-    [Flags] public enum ConfigChanges { Orientation = 128, KeyboardHidden = 32, ScreenSize = 1024 }
+    public enum ScreenOrientation { Landscape = 0, Portrait = 1 }
+    [Flags] public enum ConfigChanges { Orientation = 128, ScreenSize = 1024 }
 }
 
 namespace Android.Runtime

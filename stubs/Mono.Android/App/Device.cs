@@ -172,7 +172,7 @@ namespace Android.App
             bool wasTop = Top == a;
             Stack.Remove(a);
             Dialogs.RemoveAll(d => d.Owner == a);
-            if (a.Caller != null && a.RequestCode >= 0)
+            if (a.Caller != null && a.RequestCode >= 0 && !a.Caller.Destroyed)
                 Post(() => a.Caller.ActivityResult(a.RequestCode, a.ResultCode, a.ResultData));
             if (Stack.Count == 0 && launches == 0) Exited = true;
             else if (wasTop) Post(() => Top?.Resume());

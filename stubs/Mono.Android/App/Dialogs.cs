@@ -26,7 +26,6 @@ namespace Android.App
         public void SetContentView(View view) => View = view;
         public void Show() { if (IsShowing) return; IsShowing = true; lock (device.Dialogs) device.Dialogs.Add(this); }
         public void Dismiss() { if (!IsShowing) return; IsShowing = false; lock (device.Dialogs) device.Dialogs.Remove(this); }
-        public void Hide() => Dismiss();
         public void Cancel() => Dismiss();
 
         internal virtual IEnumerable<string> Buttons => new string[0];
@@ -70,7 +69,6 @@ namespace Android.App
             public Builder SetTitle(string title) { d.SetTitle(title); return this; }
             public Builder SetMessage(string message) { d.SetMessage(message); return this; }
             public Builder SetCancelable(bool cancelable) { d.SetCancelable(cancelable); return this; }
-            public Builder SetView(View view) { d.View = view; return this; }
             public Builder SetPositiveButton(string text, EventHandler<DialogClickEventArgs> handler) { d.SetButton(DialogButtonType.Positive, text, handler); return this; }
             public Builder SetNegativeButton(string text, EventHandler<DialogClickEventArgs> handler) { d.SetButton(DialogButtonType.Negative, text, handler); return this; }
             public AlertDialog Create() => d;
@@ -84,8 +82,6 @@ namespace Android.App
     {
         public ProgressDialog(Context context) : base(context) { }
         public bool Indeterminate { get; set; }
-        public int Progress { get; set; }
-        public int Max { get; set; }
         public void SetProgressStyle(ProgressDialogStyle style) { }
         public override void Dump(StringBuilder sb) => sb.Append("progress: ").Append(Message).Append('\n');
     }
@@ -94,7 +90,7 @@ namespace Android.App
 namespace Android.Content
 {
     public partial interface IDialogInterface { void Dismiss(); void Cancel(); }
-    public enum DialogButtonType { Positive = -1, Negative = -2, Neutral = -3 }
+    public enum DialogButtonType { Positive = -1, Negative = -2 }
     public partial class DialogClickEventArgs : EventArgs
     {
         public DialogClickEventArgs(int which) { Which = which; }

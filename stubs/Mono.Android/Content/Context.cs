@@ -6,7 +6,7 @@ using System.Linq;
 
 namespace Android.Content
 {
-    public enum FileCreationMode { Private = 0, Append = 32768 }
+    public enum FileCreationMode { Private = 0 }
 
     public interface ISharedPreferences
     {
@@ -36,7 +36,6 @@ namespace Android.Content
         // The package that the app's manifest names.
         public virtual string PackageName =>
             System.Text.RegularExpressions.Regex.Match(Android.App.Device.Current?.ReadResource("Properties/AndroidManifest.xml") ?? "", "package=\"([^\"]+)\"").Groups[1].Value;
-        public Android.App.Device Device => Android.App.Device.Current;
 
         public virtual Java.Lang.Object GetSystemService(string name)
         {

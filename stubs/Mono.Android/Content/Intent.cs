@@ -30,23 +30,16 @@ namespace Android.Content
         public Android.OS.Bundle Extras { get; } = new Android.OS.Bundle();
 
         public Intent AddFlags(ActivityFlags flags) { Flags |= flags; return this; }
-        public Intent SetFlags(ActivityFlags flags) { Flags = flags; return this; }
         public Intent AddCategory(string category) { Categories.Add(category); return this; }
         public Intent SetType(string type) { Type = type; return this; }
         public Intent SetData(Android.Net.Uri data) { Data = data; return this; }
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, string[] value) => Put(name, value);
-        public Intent PutExtra(string name, int value) => Put(name, value);
-        public Intent PutExtra(string name, long value) => Put(name, value);
-        public Intent PutExtra(string name, bool value) => Put(name, value);
-        public Intent PutExtra(string name, double value) => Put(name, value);
         public Intent PutExtra(string name, Intent value) => Put(name, value);
         Intent Put(string name, object value) { Extras.Map[name] = value; return this; }
         public void RemoveExtra(string name) => Extras.Map.Remove(name);
         public string GetStringExtra(string name) => Extras.GetString(name);
         public string[] GetStringArrayExtra(string name) => Extras.Get(name) as string[];
-        public int GetIntExtra(string name, int defaultValue) => Extras.Get(name) is int i ? i : defaultValue;
-        public bool GetBooleanExtra(string name, bool defaultValue) => Extras.Get(name) is bool b ? b : defaultValue;
 
         public static Intent CreateChooser(Intent target, string title) =>
             new Intent(ActionChooser).PutExtra(ExtraIntent, target).PutExtra(ExtraTitle, title);
@@ -75,7 +68,6 @@ namespace Android.Net
         readonly string text;
         Uri(string text) { this.text = text; }
         public static Uri Parse(string text) => new Uri(text);
-        public string Scheme => text.Contains(":") ? text.Substring(0, text.IndexOf(':')) : null;
         public string Path => new System.Uri(text, UriKind.RelativeOrAbsolute).IsAbsoluteUri ? new System.Uri(text).AbsolutePath : text;
         public override string ToString() => text;
     }

@@ -8,8 +8,6 @@ namespace Android.OS
     public partial class Message : Java.Lang.Object
     {
         public int What;
-        public Java.Lang.Object Obj;
-        public int Arg1, Arg2;
     }
 
     public partial class Handler : Java.Lang.Object
@@ -19,7 +17,6 @@ namespace Android.OS
 
         public virtual void HandleMessage(Message msg) { }
         public bool SendEmptyMessage(int what) => Post(() => HandleMessage(new Message { What = what }));
-        public bool SendMessage(Message msg) => Post(() => HandleMessage(msg));
         public bool Post(Action action) { device.Post(action); return true; }
 
         // A delay up to 5 s counts as work that keeps the app busy; a longer one is a timer.
@@ -33,7 +30,7 @@ namespace Android.OS
         }
     }
 
-    public enum BuildVersionCodes { Kitkat = 19, Lollipop = 21, M = 23, N = 24, O = 26, P = 28, Q = 29 }
+    public enum BuildVersionCodes { Lollipop = 21, O = 26, Q = 29 }
 
     public static partial class Build
     {
@@ -41,20 +38,16 @@ namespace Android.OS
         {
             public static BuildVersionCodes SdkInt => BuildVersionCodes.Q;
         }
-        public static string Model => "AndroidHost";
     }
 }
 
 namespace Java.Lang
 {
-    public partial interface IRunnable { void Run(); }
-
     public partial class Thread : Object
     {
         readonly Action run;
         readonly Device device = Device.Current;
         public Thread(Action run) { this.run = run; }
-        public Thread(IRunnable runnable) { run = runnable.Run; }
 
         public void Start()
         {

@@ -7,7 +7,6 @@ namespace Android.App
     public abstract partial class Service : Android.Content.ContextWrapper
     {
         public virtual void OnCreate() { }
-        public virtual void OnDestroy() { }
     }
 }
 

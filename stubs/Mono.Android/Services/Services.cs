@@ -17,7 +17,7 @@ namespace Android.Net
         readonly bool connected;
         internal NetworkInfo(bool connected) { this.connected = connected; }
         public State GetState() => connected ? State.Connected : State.Disconnected;
-        public enum State { Connecting, Connected, Suspended, Disconnecting, Disconnected, Unknown }
+        public enum State { Connected, Disconnected }
     }
 }
 
@@ -41,8 +41,8 @@ namespace Android.App
         public override string ToString() => Title + " | " + Text;
     }
 
-    public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
-    public enum NotificationVisibility { Secret = -1, Private = 0, Public = 1 }
+    public enum NotificationImportance { High = 4 }
+    public enum NotificationVisibility { Public = 1 }
 
     public partial class NotificationChannel : Java.Lang.Object
     {
@@ -68,7 +68,7 @@ namespace Android.App
         public void Cancel(int id) { var d = Device.Current; lock (d.Notifications) d.Notifications.RemoveAll(n => n.Id == id); }
     }
 
-    [Flags] public enum PendingIntentFlags { OneShot = 0x40000000, UpdateCurrent = 0x8000000, CancelCurrent = 0x10000000, Immutable = 0x4000000 }
+    [Flags] public enum PendingIntentFlags { OneShot = 0x40000000 }
 
     public partial class PendingIntent : Java.Lang.Object
     {
@@ -77,7 +77,7 @@ namespace Android.App
         public void Send() => Device.Current.StartActivity(Application.Context, Intent);
     }
 
-    public enum DownloadVisibility { Visible = 0, VisibleNotifyCompleted = 1, Hidden = 2 }
+    public enum DownloadVisibility { VisibleNotifyCompleted = 1 }
 
     public partial class DownloadManager : Java.Lang.Object
     {
@@ -106,8 +106,8 @@ namespace Android.App
 
 namespace Android.Media
 {
-    public enum AudioContentType { Unknown = 0, Speech = 1, Music = 2, Movie = 3, Sonification = 4 }
-    public enum AudioUsageKind { Unknown = 0, Media = 1, Alarm = 4, Notification = 5 }
+    public enum AudioContentType { Sonification = 4 }
+    public enum AudioUsageKind { Notification = 5 }
 
     public partial class AudioAttributes : Java.Lang.Object
     {
@@ -124,7 +124,7 @@ namespace AndroidX.Core.App
 {
     public partial class NotificationCompat : Java.Lang.Object
     {
-        public const int PriorityHigh = 1, PriorityDefault = 0, PriorityMax = 2;
+        public const int PriorityHigh = 1;
 
         public partial class Builder : Java.Lang.Object
         {

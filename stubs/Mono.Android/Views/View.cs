@@ -14,7 +14,7 @@ namespace Android.Views
 {
     public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
 
-    [Flags] public enum GravityFlags { NoGravity = 0, Left = 3, Right = 5, Top = 48, Bottom = 80, CenterVertical = 16, CenterHorizontal = 1, Center = 17, Start = 8388611, End = 8388613 }
+    [Flags] public enum GravityFlags { Center = 17 }
 
     public partial class View : Java.Lang.Object
     {
@@ -78,8 +78,6 @@ namespace Android.Views
     {
         internal readonly List<View> Children = new List<View>();
         public ViewGroup(Context context) : base(context) { }
-        public int ChildCount => Children.Count;
-        public View GetChildAt(int index) => index >= 0 && index < Children.Count ? Children[index] : null;
         public void AddView(View child) => AddView(child, child.LayoutParameters);
         public void AddView(View child, int index) { AddView(child); Children.Remove(child); Children.Insert(Math.Min(index, Children.Count), child); }
         public virtual void AddView(View child, LayoutParams lp) { child.LayoutParameters = lp; child.Parent?.RemoveView(child); child.Parent = this; lock (Children) Children.Add(child); }
@@ -113,7 +111,7 @@ namespace Android.Views
             var d = Device.Current;
             var name = d.ResourceName("Layout", resource);
             View v;
-            if (name == null) v = new Widget.CheckedTextView(context) { Id = Android.Resource.Id.Text1 };   // framework rows
+            if (name == null) v = new Widget.TextView(context) { Id = Android.Resource.Id.Text1 };   // framework rows
             else
             {
                 var xml = d.ReadResource("Resources/layout/" + name + ".xml") ?? throw new InvalidOperationException("no layout " + name);
@@ -138,11 +136,7 @@ namespace Android.Views
             var id = ((string)e.Attribute(A + "id"))?.Split('/').Last();
             if (id != null) v.Id = d.ResourceId("Id", id);
             var text = Str((string)e.Attribute(A + "text"));
-            if (v is Widget.TextView tv)
-            {
-                if (text != null) tv.Text = text;
-                tv.Hint = Str((string)e.Attribute(A + "hint"));
-            }
+            if (v is Widget.TextView tv && text != null) tv.Text = text;
             var vis = (string)e.Attribute(A + "visibility");
             if (vis == "gone") v.Visibility = ViewStates.Gone;
             if (vis == "invisible") v.Visibility = ViewStates.Invisible;

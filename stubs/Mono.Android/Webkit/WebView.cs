@@ -10,7 +10,7 @@ using Android.Views;
 
 namespace Android.Webkit
 {
-    public enum ClientError { Unknown = -1, HostLookup = -2, Connect = -6, Timeout = -8 }
+    public enum ClientError { Unknown = -1, Timeout = -8 }
 
     public partial class WebView : ViewGroup
     {
@@ -20,7 +20,6 @@ namespace Android.Webkit
         public WebSettings Settings { get; } = new WebSettings();
         public string Url { get; private set; }
         public string PostData { get; private set; }
-        public string LastScript { get; private set; }
         public WebChromeClient WebChromeClient { get; private set; } = new WebChromeClient();
         public event EventHandler<DownloadEventArgs> Download;
 
@@ -33,7 +32,7 @@ namespace Android.Webkit
 
         void Load(string url, string post, bool push)
         {
-            if (url.StartsWith("javascript:")) { LastScript = url; return; }
+            if (url.StartsWith("javascript:")) return;
             if (push && Url != null) back.Push(Url);
             Url = url;
             PostData = post;
@@ -41,7 +40,6 @@ namespace Android.Webkit
             {
                 if (Url != url) return;
                 client.OnPageStarted(this, url, null);
-                WebChromeClient.OnProgressChanged(this, 100);
                 client.OnPageFinished(this, url);
             });
         }
@@ -50,20 +48,19 @@ namespace Android.Webkit
         public void Navigate(string url) { if (!client.ShouldOverrideUrlLoading(this, url)) LoadUrl(url); }
 
         public void StartDownload(string url, string mimetype) =>
-            Download?.Invoke(this, new DownloadEventArgs(url, Settings.UserAgentString, "attachment", mimetype, 0));
+            Download?.Invoke(this, new DownloadEventArgs(url, Settings.UserAgentString, "attachment", mimetype));
 
         internal override string Text0 => Url == null ? "" : "url=" + Url + (PostData != null ? " post=" + PostData : "");
     }
 
     public partial class DownloadEventArgs : EventArgs
     {
-        public DownloadEventArgs(string url, string userAgent, string contentDisposition, string mimetype, long contentLength)
-        { Url = url; UserAgent = userAgent; ContentDisposition = contentDisposition; Mimetype = mimetype; ContentLength = contentLength; }
+        public DownloadEventArgs(string url, string userAgent, string contentDisposition, string mimetype)
+        { Url = url; UserAgent = userAgent; ContentDisposition = contentDisposition; Mimetype = mimetype; }
         public string Url { get; }
         public string UserAgent { get; }
         public string ContentDisposition { get; }
         public string Mimetype { get; }
-        public long ContentLength { get; }
     }
 
     public partial class WebSettings : Java.Lang.Object
@@ -91,7 +88,6 @@ namespace Android.Webkit
 
     public partial class WebChromeClient : Java.Lang.Object
     {
-        public virtual void OnProgressChanged(WebView view, int newProgress) { }
         public virtual bool OnShowFileChooser(WebView webView, IValueCallback filePathCallback, FileChooserParams fileChooserParams) => false;
         public virtual void OnShowCustomView(View view, ICustomViewCallback callback) { }
         public virtual void OnHideCustomView() { }

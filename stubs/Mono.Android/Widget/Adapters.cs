@@ -47,7 +47,6 @@ namespace Android.Widget
         public override int Count => Items.Count;
         public override Java.Lang.Object GetItem(int position) => Items[position] as Java.Lang.Object;
         public override long GetItemId(int position) => position;
-        public void Clear() { Items.Clear(); NotifyDataSetChanged(); }
         public override View GetView(int position, View convertView, ViewGroup parent)
         {
             var v = convertView ?? LayoutInflater.From(context).Inflate(resource, parent, false);
@@ -72,8 +71,6 @@ namespace Android.Widget
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
         public int SelectedItemPosition { get; protected set; } = -1;
-        public Java.Lang.Object SelectedItem => SelectedItemPosition >= 0 ? RawAdapter?.GetItem(SelectedItemPosition) : null;
-        public long SelectedItemId => SelectedItemPosition;
         internal IAdapter RawAdapter;
         public int Count => RawAdapter?.Count ?? 0;
 
@@ -138,7 +135,6 @@ namespace Android.Widget
         public ListView(Context context) : base(context) { }
         public ChoiceMode ChoiceMode { get; set; }
         public IListAdapter Adapter { get => (IListAdapter)RawAdapter; set { RawAdapter = value; checkedRows.Clear(); } }
-        public int CheckedItemPosition => checkedRows.Count == 1 ? checkedRows.First() : -1;
         public bool IsItemChecked(int position) => checkedRows.Contains(position);
         public void SetItemChecked(int position, bool value)
         {
@@ -193,7 +189,6 @@ namespace Android.Widget
         public event EventHandler<GroupExpandEventArgs> GroupExpand;
         public event EventHandler<GroupCollapseEventArgs> GroupCollapse;
         public event EventHandler<ChildClickEventArgs> ChildClick;
-        public event EventHandler<GroupClickEventArgs> GroupClick;
         public IExpandableListAdapter ExpandableListAdapter => adapter;
         public void SetAdapter(IExpandableListAdapter adapter) { this.adapter = adapter; expanded.Clear(); }
         public bool IsGroupExpanded(int groupPosition) => expanded.Contains(groupPosition);
@@ -212,16 +207,10 @@ namespace Android.Widget
             return true;
         }
 
-        // A tap on a group: the app's handler, else open or close it.
-        public void TapGroup(int g)
-        {
-            var e = new GroupClickEventArgs(g);
-            GroupClick?.Invoke(this, e);
-            if (!e.Handled) { if (IsGroupExpanded(g)) CollapseGroup(g); else ExpandGroup(g); }
-        }
+        // A tap on a group opens or closes it.
+        public void TapGroup(int g) { if (IsGroupExpanded(g)) CollapseGroup(g); else ExpandGroup(g); }
 
-        public void TapChild(int g, int c) =>
-            ChildClick?.Invoke(this, new ChildClickEventArgs(this, adapter.GetChildView(g, c, c == adapter.GetChildrenCount(g) - 1, null, this), g, c, c));
+        public void TapChild(int g, int c) => ChildClick?.Invoke(this, new ChildClickEventArgs(this, g, c, c));
 
         internal override void Rows(StringBuilder sb, string indent)
         {
@@ -241,17 +230,14 @@ namespace Android.Widget
 
         public partial class GroupExpandEventArgs : EventArgs { public GroupExpandEventArgs(int g) { GroupPosition = g; } public int GroupPosition { get; } }
         public partial class GroupCollapseEventArgs : EventArgs { public GroupCollapseEventArgs(int g) { GroupPosition = g; } public int GroupPosition { get; } }
-        public partial class GroupClickEventArgs : EventArgs { public GroupClickEventArgs(int g) { GroupPosition = g; } public int GroupPosition { get; } public bool Handled { get; set; } }
         public partial class ChildClickEventArgs : EventArgs
         {
-            public ChildClickEventArgs(ExpandableListView parent, View clickedView, int groupPosition, int childPosition, long id)
-            { Parent = parent; ClickedView = clickedView; GroupPosition = groupPosition; ChildPosition = childPosition; Id = id; }
+            public ChildClickEventArgs(ExpandableListView parent, int groupPosition, int childPosition, long id)
+            { Parent = parent; GroupPosition = groupPosition; ChildPosition = childPosition; Id = id; }
             public ExpandableListView Parent { get; }
-            public View ClickedView { get; }
             public int GroupPosition { get; }
             public int ChildPosition { get; }
             public long Id { get; }
-            public bool Handled { get; set; }
         }
     }
 }
@@ -263,7 +249,7 @@ namespace Android
         public static partial class Layout
         {
             public const int SimpleListItem1 = 17367043, SimpleSpinnerItem = 17367048,
-                SimpleListItemMultipleChoice = 17367059, SimpleListItemSingleChoice = 17367055, SimpleListItemChecked = 17367045;
+                SimpleListItemMultipleChoice = 17367059;
         }
         public static partial class Id { public const int Text1 = 16908308; }
     }

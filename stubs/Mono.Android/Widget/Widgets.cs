@@ -18,11 +18,9 @@ namespace Android.Widget
             get => text;
             set { var old = text; text = value ?? ""; if (old != text) TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text)); }
         }
-        public string Hint { get; set; }
         public float TextSize { get; set; }
         public GravityFlags Gravity { get; set; }
         public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
-        public void SetText(string value, BufferType type) => Text = value;
         public void SetTextColor(Color color) { }
         public void SetTypeface(Typeface tf, TypefaceStyle style) { }
         public void Append(string value) => Text += value;
@@ -30,7 +28,6 @@ namespace Android.Widget
         public bool LinksClickable { get; set; }
         public void SetLinkTextColor(Color color) { }
         internal override string Text0 => Text;
-        public enum BufferType { Normal, Spannable, Editable }
     }
 
     public partial class EditText : TextView
@@ -72,14 +69,7 @@ namespace Android.Widget
         }
     }
 
-    public partial class CheckBox : CompoundButton { public CheckBox(Context context) : base(context) { } }
     public partial class RadioButton : CompoundButton { public RadioButton(Context context) : base(context) { } }
-
-    public partial class CheckedTextView : TextView
-    {
-        public CheckedTextView(Context context) : base(context) { }
-        public bool Checked { get; set; }
-    }
 
     public partial class LinearLayout : ViewGroup
     {
@@ -96,21 +86,10 @@ namespace Android.Widget
     public partial class RadioGroup : LinearLayout
     {
         public RadioGroup(Context context) : base(context) { }
-        public event EventHandler<CheckedChangeEventArgs> CheckedChange;
-        public int CheckedRadioButtonId => Children.OfType<RadioButton>().FirstOrDefault(r => r.Checked)?.Id ?? -1;
-        public void Check(int id) { if (FindViewById(id) is RadioButton r) r.Checked = true; }
-        public void ClearCheck() { foreach (var r in Children.OfType<RadioButton>()) r.Checked = false; }
 
         internal void OnChildChecked(CompoundButton on)
         {
             foreach (var r in Children.OfType<CompoundButton>().Where(r => r != on && r.Checked)) r.Checked = false;
-            CheckedChange?.Invoke(this, new CheckedChangeEventArgs(on.Id));
-        }
-
-        public partial class CheckedChangeEventArgs : EventArgs
-        {
-            public CheckedChangeEventArgs(int checkedId) { CheckedId = checkedId; }
-            public int CheckedId { get; }
         }
     }
 
@@ -131,7 +110,6 @@ namespace Android.Widget
     public partial class ImageView : View
     {
         public ImageView(Context context) : base(context) { }
-        public void SetImageResource(int resId) { }
     }
 
     public partial class ImageButton : ImageView { public ImageButton(Context context) : base(context) { Clickable = true; } }
@@ -139,12 +117,9 @@ namespace Android.Widget
     public partial class ProgressBar : View
     {
         public ProgressBar(Context context) : base(context) { }
-        public int Progress { get; set; }
-        public int Max { get; set; } = 100;
-        public bool Indeterminate { get; set; }
     }
 
-    public enum ToastLength { Short = 0, Long = 1 }
+    public enum ToastLength { Short = 0 }
 
     public partial class Toast : Java.Lang.Object
     {
@@ -166,14 +141,13 @@ namespace Android.Text
 
 namespace Android.Text.Util
 {
-    [Flags] public enum MatchOptions { WebUrls = 1, EmailAddresses = 2, PhoneNumbers = 4, All = 15 }
+    [Flags] public enum MatchOptions { WebUrls = 1 }
 }
 
 namespace Android.Graphics
 {
     public partial struct Color
     {
-        public int ToArgb() => argb;
         readonly int argb;
         public Color(int argb) { this.argb = argb; }
         static Color Rgb(int r, int g, int b) => new Color(255 << 24 | r << 16 | g << 8 | b);
@@ -185,7 +159,7 @@ namespace Android.Graphics
         public static Color Maroon => Rgb(128, 0, 0);
     }
 
-    public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+    public enum TypefaceStyle { Normal = 0, Bold = 1 }
     public partial class Typeface : Java.Lang.Object { }
     public partial class Bitmap : Java.Lang.Object { }
 }
