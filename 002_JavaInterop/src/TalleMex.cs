@@ -264,23 +264,24 @@ namespace Com.Razorpay
 			[global::Android.Runtime.Register ("G__G_")]
 			public static global::Com.Razorpay.AnalyticsProperty.G__G_ GG {
 				get {
-					return global::Java.Lang.Object.GetObject<global::Com.Razorpay.AnalyticsProperty.G__G_> (global::Com.Razorpay.AnalyticsProperty._members.StaticFields.GetObjectValue ("G__G_.Lcom/razorpay/AnalyticsProperty$G__G_;").Handle, JniHandleOwnership.TransferLocalRef);
+					return global::Java.Lang.Object.GetObject<global::Com.Razorpay.AnalyticsProperty.G__G_> (_members.StaticFields.GetObjectValue ("G__G_.Lcom/razorpay/AnalyticsProperty$G__G_;").Handle, JniHandleOwnership.TransferLocalRef);
 				}
 			}
 
 			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return global::Com.Razorpay.AnalyticsProperty._members; }
+				get { return _members; }
 			}
 
 			protected override IntPtr ThresholdClass {
-				get { return global::Com.Razorpay.AnalyticsProperty._members.JniPeerType.PeerReference.Handle; }
+				get { return _members.JniPeerType.PeerReference.Handle; }
 			}
 
 			protected override global::System.Type ThresholdType {
-				get { return global::Com.Razorpay.AnalyticsProperty._members.ManagedPeerType; }
+				get { return _members.ManagedPeerType; }
 			}
 
 			internal G__G_ (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer) {}
+			internal static readonly JniPeerMembers _members = new XAPeerMembers ("com/razorpay/AnalyticsProperty$G__G_", typeof (global::Com.Razorpay.AnalyticsProperty.G__G_));
 		}
 	}
 }

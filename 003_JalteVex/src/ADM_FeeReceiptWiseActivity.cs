@@ -31,7 +31,7 @@ namespace JalteVex
 
         private static Android.App.ProgressDialog progress;
         private Android.OS.Handler dialogHandler = new dialogHandlerHelper();
-        readonly System.Timers.Timer timer = new System.Timers.Timer();
+        System.Timers.Timer timer = new System.Timers.Timer();
         List<Merchant> pClassName;
         NorteNix.Datatypes.Grid.Data.DSDataTable DSTempDT;
         DataTable TempDT;
@@ -114,6 +114,23 @@ namespace JalteVex
             }
         }
 
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
             timer.Dispose();
@@ -165,16 +182,16 @@ namespace JalteVex
                     Header = Intent.GetStringExtra("pHeader");
                     if (Header.Length > 0)
                     {
-                        tvHeader.Text = Header;
+                        RunOnUiThread(() => tvHeader.Text = Header);
                     }
                     else
                     {
-                        tvHeader.Text = "TODAY COLLECTION";
+                        RunOnUiThread(() => tvHeader.Text = "TODAY COLLECTION");
                     }
                 }
                 else
                 {
-                    tvHeader.Text = "TODAY COLLECTION";
+                    RunOnUiThread(() => tvHeader.Text = "TODAY COLLECTION");
                 }
 
                 string pCrit = "";
@@ -194,13 +211,13 @@ namespace JalteVex
                     }
                     else
                     {
-                        pSearchCriteria = pSearchCriteria + " AND CAST(CONVERT(VARCHAR(10),FeeDepositMaster.dFeeDepositDate,101) as datetime)='" + DateTime.Now.Date.ToString("MM/dd/yyyy") + "'";
+                        pSearchCriteria = pSearchCriteria + " AND CAST(CONVERT(VARCHAR(10),FeeDepositMaster.dFeeDepositDate,101) as datetime)='" + DateTime.Now.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'";
 
                     }
                 }
                 else
                 {
-                    pSearchCriteria = pSearchCriteria + " AND CAST(CONVERT(VARCHAR(10),FeeDepositMaster.dFeeDepositDate,101) as datetime)='" + DateTime.Now.Date.ToString("MM/dd/yyyy") + "'";
+                    pSearchCriteria = pSearchCriteria + " AND CAST(CONVERT(VARCHAR(10),FeeDepositMaster.dFeeDepositDate,101) as datetime)='" + DateTime.Now.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture) + "'";
 
                 }
 

@@ -16,7 +16,7 @@ namespace JalteVex
 
         clsGlobal objclsGlobal;
         private ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
-        DateTime lastPressTime = DateTime.Now; 
+        DateTime lastPressTime = DateTime.MinValue; 
         Timer timer = new Timer();
 
         #endregion
@@ -199,6 +199,24 @@ namespace JalteVex
 
             }
         }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
          public override void OnBackPressed()
         {           
             DateTime currentTime = DateTime.Now;

@@ -272,6 +272,23 @@ namespace JalteVex
             return hex_hashvalue;
         }
 
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
             timer.Dispose();

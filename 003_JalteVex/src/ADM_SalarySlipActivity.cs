@@ -105,6 +105,24 @@ namespace JalteVex
                 })).Start();
             };
         }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
             timer.Dispose();
@@ -141,9 +159,9 @@ namespace JalteVex
             TempDT = objclsAdminGernal.GetSalarySlipByMonth(pMonth);
 
             LinearLayout MainLayout = FindViewById<LinearLayout>(Resource.Id.MainLinear);
-            MainLayout.RemoveAllViewsInLayout();
             RunOnUiThread(delegate
             {
+                MainLayout.RemoveAllViewsInLayout();
                 MainLayout.RemoveAllViews();
             });
 

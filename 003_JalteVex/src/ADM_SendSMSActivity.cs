@@ -138,7 +138,7 @@ namespace JalteVex
                 }
                 if (pMobileNosS != null)
                 {
-                    if (pMobileNosS.Length == 0)
+                    if (pMobileNosS.Count(n => n.Length == 10) == 0)
                     {
                         AlertMsg("Warning", "No Contacts found");
                         return;
@@ -235,6 +235,24 @@ namespace JalteVex
                 });
             }
         }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
             timer.Dispose();

@@ -93,6 +93,24 @@ namespace JalteVex
             };
 
         }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
               timer.Dispose();
@@ -111,10 +129,10 @@ namespace JalteVex
 
             Boolean blnFirst = false;
             LinearLayout MainLayout = FindViewById<LinearLayout>(Resource.Id.linearTBMain);
-            MainLayout.RemoveAllViewsInLayout();
 
             this.RunOnUiThread(() =>
             {
+                MainLayout.RemoveAllViewsInLayout();
                 MainLayout.RemoveAllViews();
             });
 

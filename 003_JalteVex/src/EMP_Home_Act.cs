@@ -22,7 +22,7 @@ namespace JalteVex
         clsGlobal objclsGlobal;
         ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
         System.Timers.Timer timer = new System.Timers.Timer();
-        private DateTime lastPressTime = DateTime.Now;
+        private DateTime lastPressTime = DateTime.MinValue;
 
         protected override void OnCreate(Android.OS.Bundle savedInstanceState)
         {
@@ -190,6 +190,23 @@ namespace JalteVex
                         Java.Lang.JavaSystem.Exit(0);
                     }
                 });
+            }
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
             }
         }
 

@@ -67,7 +67,7 @@ namespace JalteVex
                 {
                     nordario.PrinoRiaUpdates WebSer = new nordario.PrinoRiaUpdates();
                     objclsGlobal = new clsGlobal();
-                    string pDB = "My" + objclsGlobal.GetCurrentClientID().ToString(), pDate = DateTime.Now.Date.ToString("MM/dd/yyyy");
+                    string pDB = "My" + objclsGlobal.GetCurrentClientID().ToString(), pDate = DateTime.Now.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                     pSaved = pList.Where((m, i) => WebSer.gfnc_SVR_ExecuteQueryByCmd("DELETE FROM StudentAttendance WHERE nStudentInSessionId=@p0 AND dAttendDate=CAST(@p1 AS datetime);"
                         + " INSERT INTO StudentAttendance(nStudentInSessionId,dAttendDate,cStatus) VALUES(@p0,CAST(@p1 AS datetime),@p2)", pDB,
                         new string[] { m.MerchantId.ToString(), pDate, pPresent[i] ? "P" : "A" })).Count();

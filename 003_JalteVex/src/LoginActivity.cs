@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading.Tasks;
 using System.Web;
 using Android.Content;
 using Android.OS;
@@ -101,7 +102,7 @@ namespace JalteVex
 
                                 if (rbDefaultLogin.Checked)
                                 {
-                                    string IsValidUser = objclsLogin.CheckUserValid(usernameEditText.Text.ToUpper(), passwordEditText.Text);
+                                    string IsValidUser = await Task.Run(() => objclsLogin.CheckUserValid(usernameEditText.Text.ToUpper(), passwordEditText.Text));
                                     if (IsValidUser.Contains("!@SPLTID@!LogIn@!"))
                                     {
                                         HideLoadingMessage();
@@ -113,7 +114,7 @@ namespace JalteVex
                                     {
                                         string[] splitstring = System.Text.RegularExpressions.Regex.Split(IsValidUser, @"!@SPLTID@!");
 
-                                        objclsGlobal.gfnc_SetFTPDetails();
+                                        await Task.Run(() => objclsGlobal.gfnc_SetFTPDetails());
 
                                         if (admin == splitstring[0])
                                         {
@@ -123,7 +124,7 @@ namespace JalteVex
                                             editor.PutString("LOGIN_TYPE", "DEFAULT");
                                             editor.Apply();
                                             objclsGlobal.SetUserData1Details(splitstring[1].ToUpper(), passwordEditText.Text);
-                                            clsGlobal.g_varBoardName = objclsGlobal.GetBoardName();
+                                            clsGlobal.g_varBoardName = await Task.Run(() => objclsGlobal.GetBoardName());
 
                                             HideLoadingMessage();
                                             StartActivity(typeof(ADM_Home_Act));
@@ -137,7 +138,7 @@ namespace JalteVex
                                             editor.Apply();
 
                                             objclsGlobal.SetUserData1Details(splitstring[1].ToUpper(), passwordEditText.Text);
-                                            clsGlobal.g_varBoardName = objclsGlobal.GetBoardName();
+                                            clsGlobal.g_varBoardName = await Task.Run(() => objclsGlobal.GetBoardName());
 
                                             HideLoadingMessage();
                                             StartActivity(typeof(EMP_Home_Act));
@@ -151,11 +152,11 @@ namespace JalteVex
                                             editor.Apply();
 
                                             objclsGlobal.SetUserData1Details(splitstring[1].ToUpper(), passwordEditText.Text);
-                                            clsGlobal.g_varBoardName = objclsGlobal.GetBoardName();
+                                            clsGlobal.g_varBoardName = await Task.Run(() => objclsGlobal.GetBoardName());
 
-                                            if (objclsGlobal.GetUserData1Details("UID") != "" && FirebaseInstanceId.Instance.Token != "")
+                                            if (objclsGlobal.GetUserData1Details("UID") != "" && !string.IsNullOrEmpty(FirebaseInstanceId.Instance.Token))
                                             {
-                                                objclsGlobal.gfnc_UpdateGCM(FirebaseInstanceId.Instance.Token);
+                                                await Task.Run(() => objclsGlobal.gfnc_UpdateGCM(FirebaseInstanceId.Instance.Token));
                                             }
 
                                             HideLoadingMessage();
@@ -179,7 +180,7 @@ namespace JalteVex
                                 }
                                 else
                                 {
-                                    string IsValidUser = objclsLogin.CheckCampusUserValid(usernameEditText.Text.ToUpper(), passwordEditText.Text);
+                                    string IsValidUser = await Task.Run(() => objclsLogin.CheckCampusUserValid(usernameEditText.Text.ToUpper(), passwordEditText.Text));
                                     if (IsValidUser == "0000")
                                     {
                                         editor.PutBoolean("REMEMBER", true);
@@ -203,10 +204,10 @@ namespace JalteVex
 
                                         objclsGlobal.SetUserData1Details(usernameEditText.Text.ToUpper(), passwordEditText.Text);
 
-                                        HideLoadingMessage();
+                                        string Link1 = await Task.Run(() => objclsGlobal.TripleDESEncode(usernameEditText.Text.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>"));
+                                        string Link2 = await Task.Run(() => objclsGlobal.TripleDESEncode(passwordEditText.Text.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>"));
 
-                                        string Link1 = objclsGlobal.TripleDESEncode(usernameEditText.Text.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
-                                        string Link2 = objclsGlobal.TripleDESEncode(passwordEditText.Text.ToUpper() + "@VALIDKEY@", "<ENCRYPTION_KEY>");
+                                        HideLoadingMessage();
 
 
                                         Intent profileIntent = new Intent(this, typeof(wvOnlineSoftwareActivity));

@@ -22,8 +22,8 @@ namespace JalteVex
             string strNotifyType = "";
             message.Data.TryGetValue("NotifyType",out strNotifyType);
 
-            string title = message.GetNotification().Title;
-            string msgbody = message.GetNotification().Body;
+            string title = message.GetNotification()?.Title;
+            string msgbody = message.GetNotification()?.Body;
 
             NotificationHelper note = new NotificationHelper();
             note.CreateNotification(strNotifyType, title, msgbody);

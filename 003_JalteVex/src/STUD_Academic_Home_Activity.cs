@@ -48,6 +48,23 @@ namespace JalteVex
             };
         }
 
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
             timer.Dispose();

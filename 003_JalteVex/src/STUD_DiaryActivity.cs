@@ -50,6 +50,24 @@ namespace JalteVex
             };
             FillDiary();
         }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
+            }
+        }
+
         public override void OnBackPressed()
         {
             this.timer.Dispose();

@@ -13,7 +13,7 @@ namespace JalteVex
         clsGlobal objclsGlobal;
         ISharedPreferences prefs = PreferenceManager.GetDefaultSharedPreferences(Application.Context);
         System.Timers.Timer timer = new System.Timers.Timer();
-        private DateTime lastPressTime = DateTime.Now;
+        private DateTime lastPressTime = DateTime.MinValue;
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
@@ -99,6 +99,23 @@ namespace JalteVex
                         Java.Lang.JavaSystem.Exit(0);
                     }
                 });
+            }
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
             }
         }
 

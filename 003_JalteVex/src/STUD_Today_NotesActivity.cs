@@ -58,8 +58,8 @@ namespace JalteVex
                    + "].[dbo].[SubjectMaster] AS B ON A.[nSubjectID]=B.[nSubjectID] WHERE A.nClientID="
                    + objclsGlobal.GetCurrentClientID().ToString() + " AND A.nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString()
                    + " AND A.nClassID=" + objclsStudentGernal.GetCurrentStudentClassID().ToString()
-                   + " AND '" + objclsGlobal.Get_CurrentDate().Date.ToString("MM/dd/yyyy")
-                   + "' >= CAST(CONVERT(VARCHAR(10),dStartDate,101) as datetime) AND '"+ objclsGlobal.Get_CurrentDate().Date.ToString("MM/dd/yyyy")
+                   + " AND '" + objclsGlobal.Get_CurrentDate().Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)
+                   + "' >= CAST(CONVERT(VARCHAR(10),dStartDate,101) as datetime) AND '"+ objclsGlobal.Get_CurrentDate().Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture)
                    + "' <= CAST(CONVERT(VARCHAR(10),dEndDate,101) as datetime) ORDER BY B.cSubjectName";
 
             TempDT = new DataTable();
@@ -120,6 +120,23 @@ namespace JalteVex
             if (progress != null && progress.IsShowing)
             {
                 dialogHandler.SendEmptyMessage(0);
+            }
+        }
+
+        protected override void OnPause()
+        {
+            base.OnPause();
+            timer.Dispose();
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            if (!timer.Enabled)
+            {
+                timer = new System.Timers.Timer(10000);
+                timer.Elapsed += CheckConnection;
+                timer.Start();
             }
         }
 
@@ -220,7 +237,7 @@ namespace JalteVex
                         convertView.Tag = holder;
                     }                  
                 }
-                if (holder.VtxtNotesID.Text.Trim() == "" || holder.VlblRowID.Text.Trim() == position.ToString())
+                if (holder.VtxtNotesID.Text.Trim() == "")
                 {
                     holder.VtxtNotesID.Text = list[position].MerchantId.ToString();
                     holder.VlblTitle.Text = list[position].ShopName.ToString();

@@ -5,6 +5,7 @@ using System.Text;
 using System;
 using System.Data;
 using System.Linq;
+using System.Threading.Tasks;
 using JalteVex.nordario;
 using System.Text.RegularExpressions;
 using Android.Graphics;
@@ -26,7 +27,7 @@ namespace JalteVex
         string pWebURL = "", pWebURLFooter = "";
         static ProgressBar prgBar;
         private static ProgressDialog progress;
-        private DateTime lastPressTime = DateTime.Now;
+        private DateTime lastPressTime = DateTime.MinValue;
         Android.Content.ISharedPreferences prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
 
         string admin = "MYA";
@@ -139,7 +140,7 @@ namespace JalteVex
 
                                         if (!string.IsNullOrEmpty(prefs.GetString("LOGIN_TYPE", "")) && prefs.GetString("LOGIN_TYPE", "") == "CAMPUS")
                                         {
-                                            string pRes = CheckCampusUserValid(prefs.GetString("USER", ""), prefs.GetString("PASS", ""));
+                                            string pRes = await Task.Run(() => CheckCampusUserValid(prefs.GetString("USER", ""), prefs.GetString("PASS", "")));
                                             if (pRes == "0000") //NO LOGIN AVAILBLE NEXT DEVICE SCAN
                                             {
                                                 HideLoadingMessage();
@@ -148,9 +149,9 @@ namespace JalteVex
                                             }
                                             else if (pRes == "000") //SUCCESS
                                             {
+                                                string pS1 = await Task.Run(() => objclsGlobal.TripleDESEncode(prefs.GetString("USER", "").ToUpper() + "@VALIDKEY@", "TRIPLE_DES_KEY_PLACEHOLDER"));
+                                                string pS2 = await Task.Run(() => objclsGlobal.TripleDESEncode(prefs.GetString("PASS", "").ToUpper() + "@VALIDKEY@", "TRIPLE_DES_KEY_PLACEHOLDER"));
                                                 HideLoadingMessage();
-                                                string pS1 = objclsGlobal.TripleDESEncode(prefs.GetString("USER", "").ToUpper() + "@VALIDKEY@", "TRIPLE_DES_KEY_PLACEHOLDER");
-                                                string pS2 = objclsGlobal.TripleDESEncode(prefs.GetString("PASS", "").ToUpper() + "@VALIDKEY@", "TRIPLE_DES_KEY_PLACEHOLDER");
 
                                                 Intent LocalActivity = new Intent(this, typeof(wvOnlineSoftwareActivity));
                                                 LocalActivity.PutExtra("pWebURL", "http://203.0.113.10/DirectLogin.aspx" + "?key1=" + System.Web.HttpUtility.UrlEncode(pS1) + "&key2=" + System.Web.HttpUtility.UrlEncode(pS2));
@@ -170,7 +171,7 @@ namespace JalteVex
                                         }
                                         else
                                         {
-                                            string pRes = CheckUserValid(prefs.GetString("USER", ""), prefs.GetString("PASS", ""));
+                                            string pRes = await Task.Run(() => CheckUserValid(prefs.GetString("USER", ""), prefs.GetString("PASS", "")));
                                             if (pRes.Contains("!@SPLTID@!") || pRes.Contains("!@SPLTID@!LogIn@!"))
                                             {
                                                 string[] UserIDType = null;
@@ -183,26 +184,26 @@ namespace JalteVex
                                                     UserIDType = Regex.Split(pRes, "!@SPLTID@!");
                                                 }
 
-                                                objclsGlobal.gfnc_SetFTPDetails();
+                                                await Task.Run(() => objclsGlobal.gfnc_SetFTPDetails());
 
                                                 if (admin == UserIDType[0])
                                                 {
-                                                    clsGlobal.g_varBoardName = objclsGlobal.GetBoardName();
+                                                    clsGlobal.g_varBoardName = await Task.Run(() => objclsGlobal.GetBoardName());
                                                     HideLoadingMessage();
                                                     StartActivity(typeof(ADM_Home_Act));
                                                 }
                                                 else if (Emp == UserIDType[0])
                                                 {
-                                                    clsGlobal.g_varBoardName = objclsGlobal.GetBoardName();
+                                                    clsGlobal.g_varBoardName = await Task.Run(() => objclsGlobal.GetBoardName());
                                                     HideLoadingMessage();
                                                     StartActivity(typeof(EMP_Home_Act));
                                                 }
                                                 else if (Std == UserIDType[0])
                                                 {
-                                                    clsGlobal.g_varBoardName = objclsGlobal.GetBoardName();
-                                                    if (objclsGlobal.GetUserData1Details("UID") != "" && FirebaseInstanceId.Instance.Token != "")
+                                                    clsGlobal.g_varBoardName = await Task.Run(() => objclsGlobal.GetBoardName());
+                                                    if (objclsGlobal.GetUserData1Details("UID") != "" && !string.IsNullOrEmpty(FirebaseInstanceId.Instance.Token))
                                                     {
-                                                        objclsGlobal.gfnc_UpdateGCM(FirebaseInstanceId.Instance.Token);
+                                                        await Task.Run(() => objclsGlobal.gfnc_UpdateGCM(FirebaseInstanceId.Instance.Token));
                                                     }
                                                     HideLoadingMessage();
                                                     StartActivity(typeof(STUD_Home_Act));
@@ -270,20 +271,24 @@ namespace JalteVex
         {
             if (clsGlobal.gfnc_CheckInternet())
             {
-                RunOnUiThread(async () =>
+                new Java.Lang.Thread(() =>
                 {
                     nordario.PrinoRiaUpdates objMySchoolSAAS = new PrinoRiaUpdates();
-                    if (objMySchoolSAAS.CheckAPP_Version_Available(clsGlobal.g_pPackageName, clsGlobal.g_pVersionCode) == true)
+                    bool blnUpdate = objMySchoolSAAS.CheckAPP_Version_Available(clsGlobal.g_pPackageName, clsGlobal.g_pVersionCode);
+                    RunOnUiThread(async () =>
                     {
-                        var resDlg = await clsGlobal.DialogMSG(this, "Mandatory Updates Available", "You are using an older app version, Update now for a new version.", "Update Now", "", false);
-                        if ("Update Now" == resDlg)
+                        if (blnUpdate == true)
                         {
-                            FinishAffinity();
-                            OpenApp();
+                            var resDlg = await clsGlobal.DialogMSG(this, "Mandatory Updates Available", "You are using an older app version, Update now for a new version.", "Update Now", "", false);
+                            if ("Update Now" == resDlg)
+                            {
+                                FinishAffinity();
+                                OpenApp();
+                            }
                         }
-                    }
-                    return;
-                });
+                        return;
+                    });
+                }).Start();
             }
         }
 
@@ -344,7 +349,7 @@ namespace JalteVex
             }
             else
             {
-                if (LocalWebViewOuter.CanGoBack())
+                if (LocalWebViewOuter != null && LocalWebViewOuter.CanGoBack())
                 {
                     LocalWebViewOuter.GoBack();
                 }

@@ -66,7 +66,7 @@ namespace JalteVex
             request.AddRequestHeader("User-Agent", e.UserAgent);
             request.SetDescription(e.ContentDisposition);
             request.AllowScanningByMediaScanner();
-            request.SetDestinationInExternalFilesDir(this, "NotesDownload", "myfile." + e.Mimetype);
+            request.SetDestinationInExternalFilesDir(this, "NotesDownload", URLUtil.GuessFileName(uri, e.ContentDisposition, e.Mimetype));
             request.SetNotificationVisibility(DownloadVisibility.VisibleNotifyCompleted);
             var dm = (DownloadManager)this.GetSystemService(Context.DownloadService);
             dm.Enqueue(request);

@@ -25,6 +25,7 @@ namespace JalteVex
         }
         public Int64 gfnc_GetSMS_Cr_Allot()
         {
+            objclsGlobal = new clsGlobal();
             return objclsGlobal.GetSingleInt64ValueByQuery("Select ISNULL(nSMS_Cr_Allot,0) AS nSMS_Cr_Allot from User_Registration where nClientID='" + objclsGlobal.GetCurrentClientID().ToString().Replace("'", "''") + "'", "nordario_myschool");
         }
 

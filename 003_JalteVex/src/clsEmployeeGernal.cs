@@ -71,7 +71,7 @@ namespace JalteVex
         {
             WebSer = new nordario.PrinoRiaUpdates();
             objclsGlobal = new clsGlobal();
-            return WebSer.gfncAPP_SVR_GetStudAttendaceAPP(objclsGlobal.GetUserData1Details("UID"), pClassID, DateTime.Now.Date.ToString("MM/dd/yyyy"));            
+            return WebSer.gfncAPP_SVR_GetStudAttendaceAPP(objclsGlobal.GetUserData1Details("UID"), pClassID, DateTime.Now.Date.ToString("MM/dd/yyyy", System.Globalization.CultureInfo.InvariantCulture));            
         }
 
         /// <summary>

@@ -99,7 +99,7 @@ namespace JalteVex
 
         /// <summary>
         /// The stored URL is a template: the literal tokens strMsg and strMobileNo are replaced
-        /// with the message and number as given, without URL encoding.
+        /// with the URL-encoded message and the number as given.
         /// </summary>
         public string SendMessage(string MobileNumber, string Msg, int MsgCount)
         {
@@ -114,7 +114,7 @@ namespace JalteVex
                 return "SMS API Not Available";
             }
 
-            strURL = strURL.Replace("strMsg", Msg + "");
+            strURL = strURL.Replace("strMsg", Uri.EscapeDataString(Msg + ""));
             strURL = strURL.Replace("strMobileNo", MobileNumber + "");
 
             GateWayURL = strURL;

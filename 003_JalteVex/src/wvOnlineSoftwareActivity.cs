@@ -22,7 +22,7 @@ namespace JalteVex
     public class wvOnlineSoftwareActivity : Activity
     {
         static ProgressBar prgBar;
-        private DateTime lastPressTime = DateTime.Now;
+        private DateTime lastPressTime = DateTime.MinValue;
         WebView WebViewOnlineSoftware;
         clsGlobal objclsGlobal;
 
@@ -45,6 +45,7 @@ namespace JalteVex
                 objclsGlobal = new clsGlobal();
                 objclsGlobal.SetUserData1Details("", "");
                 StartActivity(typeof(LoginActivity));
+                Finish();
 
             };
 
@@ -82,7 +83,7 @@ namespace JalteVex
                 }
                 else
                 {
-                    if (WebViewOnlineSoftware.CanGoBack())
+                    if (WebViewOnlineSoftware != null && WebViewOnlineSoftware.CanGoBack())
                     {
                         WebViewOnlineSoftware.GoBack();
                     }

@@ -83,7 +83,7 @@ namespace AndroidHost
                 case "item": return View<AdapterView>(args[0], v =>
                 {
                     int pos = int.Parse(args[1]);
-                    var row = v.RawAdapter.GetView(pos, null, v);
+                    var row = v.Row(pos);
                     if (args.Length > 2) row.FindViewById(device.ResourceId("Id", args[2]))?.PerformClick();
                     else v.PerformItemClick(row, pos, v.RawAdapter.GetItemId(pos));
                 });
@@ -108,8 +108,8 @@ namespace AndroidHost
                     return null;
                 case "push":
                     var p = rest.Split('|');
-                    if (p.Length != 3) return "usage: push TYPE|TITLE|BODY";
-                    var msg = new Firebase.Messaging.RemoteMessage(new Dictionary<string, string> { ["NotifyType"] = p[0] }, p[1], p[2]);
+                    if (p.Length != 3 && p.Length != 1) return "usage: push TYPE[|TITLE|BODY]";
+                    var msg = new Firebase.Messaging.RemoteMessage(new Dictionary<string, string> { ["NotifyType"] = p[0] }, p.Length == 3 ? p[1] : null, p.Length == 3 ? p[2] : null);
                     return Service<Firebase.Messaging.FirebaseMessagingService>(s => s.OnMessageReceived(msg));
                 case "token":
                     Firebase.Iid.FirebaseInstanceId.Instance.Token = args.Length > 0 ? args[0] : "fcm-" + Guid.NewGuid().ToString("N");

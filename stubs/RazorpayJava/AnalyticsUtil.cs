@@ -72,7 +72,5 @@ namespace com.razorpay
     {
         [JavaClass("com/razorpay/AnalyticsProperty$G__G_")]
         public enum Values { G__G_ }
-
-        public static readonly object G__G_ = Values.G__G_;
     }
 }

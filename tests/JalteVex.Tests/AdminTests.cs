@@ -93,8 +93,9 @@ namespace JalteVex.Tests
         {
             Login();
             var numbers = new[] { "12345" }.Concat(Enumerable.Range(0, 199).Select(i => (9000000000L + i).ToString())).Concat(new[] { "999" });
-            Assert.Contains("dialog: Success | Message Send Successfuly", SmsFromOthers(string.Join(",", numbers), "Batch"));
+            Assert.Contains("dialog: Success | Message Send Successfuly", SmsFromOthers(string.Join(",", numbers), "Fees & dues #2 =100"));
             Assert.Equal(199, s.Service.SentSms.Distinct().Count());
+            Assert.All(s.Service.SentSms, x => Assert.EndsWith("|Fees & dues #2 =100", x));
             Assert.Equal(500 - 199, Credits());
         }
 
@@ -363,9 +364,10 @@ namespace JalteVex.Tests
             s.Host.Device.Run(() =>
             {
                 var a = new clsAdminGernal();
-                figures = new[] { a.GetStudentTotalStrengthString(), a.GetEmplyeeTotalStrengthString(), a.GetSalaryPaidLastMonthString(), a.gfnc_GetSMS_Cr().ToString() };
+                figures = new[] { a.GetStudentTotalStrengthString(), a.GetEmplyeeTotalStrengthString(), a.GetSalaryPaidLastMonthString(), a.gfnc_GetSMS_Cr().ToString(),
+                    new clsAdminGernal().gfnc_GetSMS_Cr_Allot().ToString() };
             });
-            Assert.Equal(new[] { "2 + 2 = 4", "2 + 1 = 3", "48000.00", "500" }, figures);
+            Assert.Equal(new[] { "2 + 2 = 4", "2 + 1 = 3", "48000.00", "500", "1000" }, figures);
         }
     }
 }

@@ -67,23 +67,28 @@ namespace JalteVex.Tests
             Assert.Contains("== LoginActivity ==", s.Do("click btnLogout"));
         }
 
-        [Fact] // J22
+        [Fact] // J22, on a device whose dates are written with dots
         public void AttendanceListsTheClassAndSavesEachStudentPresentOrAbsent()
         {
             Login();
-            var screen = s.Do("click ibAttendance");
-            Assert.Contains("[0] [x] 1. AARAV SHARMA", screen);
-            Assert.Contains("[1] [x] 2. DIYA VERMA", screen);
-            Assert.DoesNotContain("ROHAN", screen); // cancelled
-            Assert.DoesNotContain("KABIR", screen); // class II-A
-            s.Do("item lvStudents 1");
-            Assert.Contains("dialog: Success | Attendance Saved : 1 Present, 1 Absent", s.Do("click btnSave"));
-            string today = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
-            Assert.Equal("P", Sql("My101", "SELECT cStatus FROM StudentAttendance WHERE nStudentInSessionId = 1 AND dAttendDate = @p0", today));
-            Assert.Equal("A", Sql("My101", "SELECT cStatus FROM StudentAttendance WHERE nStudentInSessionId = 2 AND dAttendDate = @p0", today));
-            s.Do("back");
-            s.Do("back");
-            Assert.Contains("[1] [ ] 2. DIYA VERMA", s.Do("click ibAttendance"));
+            System.Globalization.CultureInfo.DefaultThreadCurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                var screen = s.Do("click ibAttendance");
+                Assert.Contains("[0] [x] 1. AARAV SHARMA", screen);
+                Assert.Contains("[1] [x] 2. DIYA VERMA", screen);
+                Assert.DoesNotContain("ROHAN", screen); // cancelled
+                Assert.DoesNotContain("KABIR", screen); // class II-A
+                s.Do("item lvStudents 1");
+                Assert.Contains("dialog: Success | Attendance Saved : 1 Present, 1 Absent", s.Do("click btnSave"));
+                string today = DateTime.Today.ToString("yyyy-MM-dd 00:00:00");
+                Assert.Equal("P", Sql("My101", "SELECT cStatus FROM StudentAttendance WHERE nStudentInSessionId = 1 AND dAttendDate = @p0", today));
+                Assert.Equal("A", Sql("My101", "SELECT cStatus FROM StudentAttendance WHERE nStudentInSessionId = 2 AND dAttendDate = @p0", today));
+                s.Do("back");
+                s.Do("back");
+                Assert.Contains("[1] [ ] 2. DIYA VERMA", s.Do("click ibAttendance"));
+            }
+            finally { System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null; }
         }
 
         [Fact] // J23

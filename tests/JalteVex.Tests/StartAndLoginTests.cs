@@ -38,6 +38,13 @@ namespace JalteVex.Tests
             s.Do("wait 2.1");
             Assert.DoesNotContain("(app exited)", s.Do("back"));
             Assert.Contains("(app exited)", s.Do("back"));
+
+            s.Restart();
+            s.Do("network off");
+            Assert.Contains(NoInternet, s.Do("start WebViewMoreActivity"));
+            s.Do("back");   // closes the message
+            s.Do("wait 2.1");
+            Assert.DoesNotContain("(app exited)", s.Do("back"));
         }
 
         [Fact] // J3 branches: no footer page, mandatory update → store
@@ -171,7 +178,13 @@ namespace JalteVex.Tests
         public void ConnectionWatchEndsTheAppWhenOffline()
         {
             Assert.Contains("== ADM_Home_Act ==", Login("ADMIN", "Admin@123"));
+            s.Do("click imgbtnSetting");
+            s.Do("click btnLogout");
+            Login("ADMIN", "Admin@123");
+            Assert.Contains("== WebViewOuterActivity ==", s.Do("click imgbtnMore"));
             s.Do("network off");
+            Assert.DoesNotContain(NoInternet, s.Do("wait 10.5"));   // the screens left behind watch no more
+            Assert.Contains("== ADM_Home_Act ==", s.Do("back"));
             Assert.Contains(NoInternet, s.Do("wait 10.5"));
             Assert.Contains("(app exited)", s.Do("dialog OK"));
         }

@@ -120,8 +120,9 @@ namespace JalteVex.Tests
             Assert.Contains("MATHEMATICS | Table of 7", notes);
             Assert.DoesNotContain("Old notes", notes);
 
-            var pdf = s.Do("item listviewNotes 0 btnReadNotes");
+            var pdf = s.Do("item listviewNotes 0 btnReadNotes");   // a tap on a row drawn again
             Assert.Contains("== pdfViewerActivity ==", pdf);
+            Assert.Single(s.Host.Device.Stack.OfType<pdfViewerActivity>());
             Assert.Contains("url=http://online.notes-portal.example/DownloadClassNotes.aspx?id=", pdf);
             Assert.Contains("&key=" + HttpUtility.UrlEncode(Database.TripleDES("NOTE-0001", "<TRIPLEDES_KEY>", true)), pdf);
             Assert.Contains("== STUD_Today_NotesActivity ==", s.Do("back"));
@@ -130,6 +131,7 @@ namespace JalteVex.Tests
             Assert.Contains("== WebViewNotesActivity ==", video);
             Assert.Contains("url=http://video.school.example/table7", video);
             Assert.Contains("Your notes is downloading...", s.Do("page-download http://video.school.example/notes.pdf application/pdf"));
+            Assert.Contains("download: http://video.school.example/notes.pdf -> NotesDownload/notes.pdf", s.Host.Device.Log);
             Assert.Contains("#myLayout RelativeLayout (gone)", s.Do("page-fullscreen on"));
             Assert.Equal(Android.Content.PM.ScreenOrientation.Landscape, s.Host.Current.RequestedOrientation);
             Assert.DoesNotContain("#myLayout RelativeLayout (gone)", s.Do("page-fullscreen off"));
@@ -217,6 +219,10 @@ namespace JalteVex.Tests
             Assert.Contains("== QR_Scanner_Activity ==", s.Do("click btnSearch"));
             Assert.Contains("== wvOnlineSoftwareActivity ==", s.Do("scan CAMPUS2-LINK-4821"));
             Assert.Contains("== LoginActivity ==", s.Do("click NavUsrProLogout"));
+
+            s.Do("start wvOnlineSoftwareActivity pWebURL=");
+            s.Do("wait 2.1");
+            Assert.DoesNotContain("(app exited)", s.Do("back"));
         }
 
         [Fact] // J40
@@ -228,6 +234,8 @@ namespace JalteVex.Tests
                 Assert.Contains("notification 1: Title " + type + " | Body", s.Do("push " + type + "|Title " + type + "|Body"));
                 Assert.Contains("== " + screen + " ==", s.Do("open-notification 1"));
             }
+            Assert.Contains("notification 1:", s.Do("push SCHOOL_NOTIFY"));   // data only
+            Assert.Contains("== STUD_NotificationActivity ==", s.Do("open-notification 1"));
         }
 
         [Fact] // J40: a message that arrives after logout; the service finds nothing for no user

@@ -44,13 +44,14 @@ namespace Android.App
 
         internal void Create() { OnCreate(null); Resume(); }
         // A request that left the app is dropped once its activity is left.
-        internal void Pause() { Resumed = false; if (Device.Current.PendingResult?.Item1 == this) Device.Current.PendingResult = null; }
+        internal void Pause() { if (Resumed) { Resumed = false; OnPause(); } if (Device.Current.PendingResult?.Item1 == this) Device.Current.PendingResult = null; }
         internal void Resume() { if (!Resumed && !Destroyed && Device.Current.Top == this) { Resumed = true; OnResume(); } }
         internal void Destroy() { if (Destroyed) return; Pause(); Destroyed = true; }
         internal void ActivityResult(int code, Result result, Intent data) => OnActivityResult(code, result, data);
 
         protected virtual void OnCreate(Bundle savedInstanceState) { }
         protected virtual void OnResume() { }
+        protected virtual void OnPause() { }
         protected virtual void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { }
         public virtual void OnBackPressed() => Finish();
 

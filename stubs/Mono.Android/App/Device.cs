@@ -114,7 +114,8 @@ namespace Android.App
 
         bool HasProgress() { lock (Dialogs) return Dialogs.Any(d => d is ProgressDialog); }
 
-        public void Stop() { Exited = true; queue.CompleteAdding(); }
+        // The app's process ends: its activities (and their timers) go with it.
+        public void Stop() { Exit(); queue.CompleteAdding(); }
 
         public void Exit()
         {

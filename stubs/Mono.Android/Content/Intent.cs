@@ -36,7 +36,7 @@ namespace Android.Content
         public Intent PutExtra(string name, string value) => Put(name, value);
         public Intent PutExtra(string name, string[] value) => Put(name, value);
         public Intent PutExtra(string name, Intent value) => Put(name, value);
-        Intent Put(string name, object value) { Extras.Map[name] = value; return this; }
+        Intent Put(string name, object value) { Extras.Map[name ?? ""] = value; return this; }   // Android's Bundle takes a null key too
         public void RemoveExtra(string name) => Extras.Map.Remove(name);
         public string GetStringExtra(string name) => Extras.GetString(name);
         public string[] GetStringArrayExtra(string name) => Extras.Get(name) as string[];

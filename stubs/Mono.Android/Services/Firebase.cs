@@ -48,7 +48,7 @@ namespace Firebase.Messaging
         public RemoteMessage(IDictionary<string, string> data, string title, string body)
         {
             Data = data;
-            notification = new Notification { Title = title, Body = body };
+            notification = title == null && body == null ? null : new Notification { Title = title, Body = body };   // a data-only message has none
         }
         public IDictionary<string, string> Data { get; }
         public Notification GetNotification() => notification;

@@ -42,6 +42,15 @@ namespace Android.Views
             return Click != null;
         }
 
+        // As on a device: a view that an activity shows may be changed on the UI thread only.
+        internal void CheckThread()
+        {
+            var root = this;
+            while (root.Parent != null) root = root.Parent;
+            if (Device.Current != null && !Device.Current.OnUiThread && (Context as Activity)?.ContentView == root)
+                throw new InvalidOperationException("CalledFromWrongThreadException: Only the original thread that created a view hierarchy can touch its views.");
+        }
+
         public View FindViewById(int id) => Find(id);
         public T FindViewById<T>(int id) where T : View => (T)Find(id);
         internal virtual View Find(int id) => Id == id ? this : null;

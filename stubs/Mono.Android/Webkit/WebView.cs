@@ -96,6 +96,19 @@ namespace Android.Webkit
         public partial interface ICustomViewCallback { void OnCustomViewHidden(); }
     }
 
+    public static partial class URLUtil
+    {
+        // As Android's: the name in Content-Disposition, else the URL's last path segment, else "downloadfile"; a name
+        // without an extension takes the MIME type's subtype.
+        public static string GuessFileName(string url, string contentDisposition, string mimeType)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(contentDisposition ?? "", "filename\\s*=\\s*\"?([^\";]+)");
+            string name = m.Success ? m.Groups[1].Value : System.IO.Path.GetFileName(new Uri(url).AbsolutePath);
+            if (name == "") name = "downloadfile";
+            return name.Contains(".") || mimeType == null ? name : name + "." + mimeType.Substring(mimeType.IndexOf('/') + 1);
+        }
+    }
+
     public partial class CookieManager : Java.Lang.Object
     {
         public static CookieManager Instance { get; } = new CookieManager();

@@ -71,7 +71,9 @@ namespace Android.Widget
         public event EventHandler<ItemClickEventArgs> ItemClick;
         public event EventHandler<ItemSelectedEventArgs> ItemSelected;
         public int SelectedItemPosition { get; protected set; } = -1;
-        internal IAdapter RawAdapter;
+        IAdapter adapter;
+        readonly Dictionary<int, View> drawn = new Dictionary<int, View>();
+        internal IAdapter RawAdapter { get => adapter; set { adapter = value; lock (drawn) drawn.Clear(); } }
         public int Count => RawAdapter?.Count ?? 0;
 
         public virtual void SetSelection(int position)
@@ -87,9 +89,15 @@ namespace Android.Widget
             return ItemClick != null;
         }
 
+        // As Android's list does, a row drawn again gets the view last drawn at its position as convertView.
+        internal View Row(int position)
+        {
+            lock (drawn) { drawn.TryGetValue(position, out var old); return drawn[position] = RawAdapter.GetView(position, old, this); }
+        }
+
         internal string RowText(int position)
         {
-            var v = RawAdapter.GetView(position, null, this);
+            var v = Row(position);
             return string.Join(" | ", v.All().Where(x => x.Visibility == ViewStates.Visible).Select(x => x.Text0).Where(t => !string.IsNullOrEmpty(t)));
         }
 

@@ -16,7 +16,7 @@ namespace Android.Widget
         public virtual string Text
         {
             get => text;
-            set { var old = text; text = value ?? ""; if (old != text) TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text)); }
+            set { CheckThread(); var old = text; text = value ?? ""; if (old != text) TextChanged?.Invoke(this, new Android.Text.TextChangedEventArgs(text)); }
         }
         public float TextSize { get; set; }
         public GravityFlags Gravity { get; set; }
