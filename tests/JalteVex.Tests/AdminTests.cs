@@ -1,4 +1,4 @@
-// Jobs J8-J20 and J43: the admin screens, run through the host against the service replacement, and the rules they rest on.
+// The admin screens, run through the host against the service replacement, and the rules they rest on.
 using System;
 using System.Linq;
 using Xunit;
@@ -21,7 +21,7 @@ namespace JalteVex.Tests
         object Sql(string sql, params object[] args) => s.Service.Db.Scalar("nordario_myschool", sql, args);
         long Credits() => Convert.ToInt64(Sql("SELECT nSMS_Cr FROM User_Registration WHERE nClientID = 101"));
 
-        [Fact] // J8
+        [Fact]
         public void AdminHomeOpensEveryScreenLinksLogsOutAndExitsOnDoubleBack()
         {
             Assert.Contains("== ADM_Home_Act ==", Login());
@@ -61,7 +61,7 @@ namespace JalteVex.Tests
             return s.Do("click btnSend");
         }
 
-        [Fact] // J9
+        [Fact]
         public void SmsWithTemplateToPickedStudentsAndEmployeesReachesTheGatewayAndReducesCredits()
         {
             Login();
@@ -88,7 +88,7 @@ namespace JalteVex.Tests
             Assert.Contains("No. of contact found : 2", sms);
         }
 
-        [Fact] // J9: batches of 100; numbers that are not 10 digits are skipped, the rest all go
+        [Fact] // batches of 100; numbers that are not 10 digits are skipped, the rest all go
         public void SmsToManyNumbersGoesInBatchesOfAHundred()
         {
             Login();
@@ -99,7 +99,7 @@ namespace JalteVex.Tests
             Assert.Equal(500 - 199, Credits());
         }
 
-        [Fact] // J9: the warnings and the credit check (a long message costs a credit per part and number)
+        [Fact] // the warnings and the credit check (a long message costs a credit per part and number)
         public void SmsWarnsAndRefusesWithoutEnoughCredits()
         {
             Login();
@@ -117,7 +117,7 @@ namespace JalteVex.Tests
             Assert.Equal(3, Credits());
         }
 
-        [Fact] // J10
+        [Fact]
         public void StudentListTotalsFilterOneGroupOpenAndDial()
         {
             Login();
@@ -140,7 +140,7 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("ISHA JOSHI", filtered); // TC given
         }
 
-        [Fact] // J11
+        [Fact]
         public void EmployeeListShowsTheStrengthAndFollowsTheData()
         {
             Login();
@@ -152,7 +152,7 @@ namespace JalteVex.Tests
             Assert.Contains("sent: android.intent.action.DIAL tel:+919876500001", s.Do("child expandableListView 2 5"));
         }
 
-        [Fact] // J12
+        [Fact]
         public void FeeReceiptsOfTodayAndOfAFilteredRangeWithGrandTotal()
         {
             Login();
@@ -173,7 +173,7 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("R-7", range);
         }
 
-        [Fact] // J13: the company's book; above it the school's cash and bank balance and today's income and expenses, fresh on each Search
+        [Fact] // the company's book; above it the school's cash and bank balance and today's income and expenses, fresh on each Search
         public void CashAndBankBookOfTheChosenCompany()
         {
             Login();
@@ -195,7 +195,7 @@ namespace JalteVex.Tests
             Assert.Contains("Today's Expenses : 1300.00", book);    // 1200 + 100
         }
 
-        [Fact] // J14
+        [Fact]
         public void TrialBalanceOfTheChosenCompany()
         {
             Login();
@@ -207,7 +207,7 @@ namespace JalteVex.Tests
             Assert.Contains("DIESEL (DIRECT EXPENSES)", s.Do("click btnSearch"));
         }
 
-        [Fact] // J15
+        [Fact]
         public void ComplaintRegisterPageForTheAdmin()
         {
             Login();
@@ -227,7 +227,7 @@ namespace JalteVex.Tests
         }
         long Count(string sql) => Convert.ToInt64(Sql(sql));
 
-        [Fact] // J16
+        [Fact]
         public void NotificationsToAllClassesAndStudentsAreStoredAndPushed()
         {
             s.Service.Db.Execute("nordario_myschool", "UPDATE APP_Users SET cGCMToken = 'tok-stu1' WHERE cUserID = 'STU1'");
@@ -256,7 +256,7 @@ namespace JalteVex.Tests
             Assert.Equal("tok-stu1|WELL DONE|Aarav won the quiz|SCHOOL_NOTIFY", s.Service.Pushes.Last());
         }
 
-        [Fact] // J16: warnings
+        [Fact] // warnings
         public void NotificationWarnsWithoutSubjectMessageClassOrStudent()
         {
             Login();
@@ -273,7 +273,7 @@ namespace JalteVex.Tests
             Assert.Equal(5, Count("SELECT COUNT(*) FROM MySSTNotificationMaster"));
         }
 
-        [Fact] // J17
+        [Fact]
         public void SalarySlipsByMonth()
         {
             Login();
@@ -297,7 +297,7 @@ namespace JalteVex.Tests
             return screen;
         }
 
-        [Fact] // J18
+        [Fact]
         public void ChangedPasswordIsTheOneThatLogsIn()
         {
             Login();
@@ -310,7 +310,7 @@ namespace JalteVex.Tests
             Assert.Contains("== ADM_Home_Act ==", Login("ADMIN", "NewPass@9"));
         }
 
-        [Fact] // J18: the password rules, and a demo client may not change it
+        [Fact] // the password rules, and a demo client may not change it
         public void PasswordRulesAndDemoClient()
         {
             Login();
@@ -329,7 +329,7 @@ namespace JalteVex.Tests
             Assert.Equal("Demo@1234", Sql("SELECT cPassword FROM APP_Users WHERE cUserID = 'DEMO'"));
         }
 
-        [Fact] // J19
+        [Fact]
         public void CreateUserIDsForThoseWithoutAndTheyLogIn()
         {
             Login();
@@ -346,7 +346,7 @@ namespace JalteVex.Tests
             Assert.Contains("== STUD_Home_Act ==", Login("101S1003", "9876500013"));
         }
 
-        [Fact] // J20
+        [Fact]
         public void ProfileScreenLogsOut()
         {
             Login();
@@ -356,7 +356,7 @@ namespace JalteVex.Tests
             Assert.Contains("== LoginActivity ==", s.Do("click btnSearch"));
         }
 
-        [Fact] // J43
+        [Fact]
         public void AdminFiguresComeFromTheData()
         {
             Login();

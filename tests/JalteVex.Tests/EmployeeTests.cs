@@ -1,4 +1,4 @@
-// Jobs J21-J29: the employee home and screens, logged in as the seed's class teacher EMP1 (employee 1, class I-A), run through the host against the service replacement.
+// The employee home and screens, logged in as the seed's class teacher EMP1 (employee 1, class I-A), run through the host against the service replacement.
 using System;
 using Xunit;
 
@@ -37,7 +37,7 @@ namespace JalteVex.Tests
             return s.Do("click btnSave");
         }
 
-        [Fact] // J21
+        [Fact]
         public void EmployeeHomeOpensEveryScreenLinksLogsOutAndExitsOnDoubleBack()
         {
             Assert.Contains("== EMP_Home_Act ==", Login());
@@ -67,7 +67,7 @@ namespace JalteVex.Tests
             Assert.Contains("== LoginActivity ==", s.Do("click btnLogout"));
         }
 
-        [Fact] // J22, on a device whose dates are written with dots
+        [Fact] // on a device whose dates are written with dots
         public void AttendanceListsTheClassAndSavesEachStudentPresentOrAbsent()
         {
             Login();
@@ -91,7 +91,7 @@ namespace JalteVex.Tests
             finally { System.Globalization.CultureInfo.DefaultThreadCurrentCulture = null; }
         }
 
-        [Fact] // J23
+        [Fact]
         public void RbseMarksAreSavedForEachStudent()
         {
             Assert.Contains("dialog: Success | Marks Saved for 2 Students", EnterMarks("RBSE", 1, 1));
@@ -100,7 +100,7 @@ namespace JalteVex.Tests
             Assert.Equal(65.5, Convert.ToDouble(Sql("My101", "SELECT nMarks FROM ExamMarks WHERE nExamID = 1 AND nStudentInSessionId = 2 AND nSubjectID = 1 AND nSubSubjectID = 1")));
         }
 
-        [Fact] // J24
+        [Fact]
         public void CbseMarksAreSavedForEachStudent()
         {
             Assert.Contains("dialog: Success | Marks Saved for 2 Students", EnterMarks("CBSE", 1, 2));
@@ -108,7 +108,7 @@ namespace JalteVex.Tests
             Assert.Equal(2L, Sql("My101", "SELECT COUNT(*) FROM ExamMarks WHERE nExamID = 3 AND nSubjectID = 2 AND nSubSubjectID = 3"));
         }
 
-        [Theory] // J23, J24: an exam whose marks entry is closed takes no marks
+        [Theory] // an exam whose marks entry is closed takes no marks
         [InlineData("RBSE")]
         [InlineData("CBSE")]
         public void ClosedMarksEntrySavesNothing(string board)
@@ -118,7 +118,7 @@ namespace JalteVex.Tests
             Assert.Equal(before, Sql("My101", "SELECT COUNT(*) FROM ExamMarks"));
         }
 
-        [Fact] // J25
+        [Fact]
         public void DiaryEntryIsStoredPushedToTheClassAndShownToItsStudents()
         {
             s.Service.Db.Execute("nordario_myschool", "UPDATE APP_Users SET cGCMToken = 'tok-stu1' WHERE cUserID = 'STU1'");
@@ -137,7 +137,7 @@ namespace JalteVex.Tests
             Assert.Contains("TextView \"Solve exercise 4.2\"", s.Do("click ibDiary"));
         }
 
-        [Fact] // J26
+        [Fact]
         public void PaySlipShowsTheEmployeesOwnSlips()
         {
             Login();
@@ -148,7 +148,7 @@ namespace JalteVex.Tests
             Assert.DoesNotContain(month + "-2", screen);
         }
 
-        [Fact] // J27
+        [Fact]
         public void ChangePasswordKeepsTheRulesAndTheNewPasswordLogsIn()
         {
             Login();
@@ -172,7 +172,7 @@ namespace JalteVex.Tests
             Assert.Contains("== EMP_Home_Act ==", Login("EMP1", "Emp@5678x"));
         }
 
-        [Fact] // J28
+        [Fact]
         public void CreateUserIdsMakesLoginsForTheClassStudentsWithoutOne()
         {
             Login();
@@ -184,7 +184,7 @@ namespace JalteVex.Tests
             Assert.Contains("already created for all students", s.Do("click btnCreate"));
         }
 
-        [Fact] // J29
+        [Fact]
         public void ProfileShowsTheEmployeesDetails()
         {
             Login();

@@ -1,4 +1,4 @@
-// Jobs J3-J7 and J42: splash and landing page, remembered login, default and campus login, forgot password, connection watch.
+// Splash and landing page, remembered login, default and campus login, forgot password, connection watch.
 using System;
 using System.Text.RegularExpressions;
 using System.Web;
@@ -23,9 +23,9 @@ namespace JalteVex.Tests
             return s.Do("click login_button");
         }
 
-        int Main(string sql) => s.Service.Db.Execute("nordario_myschool", sql);
+        int Execute(string sql) => s.Service.Db.Execute("nordario_myschool", sql);
 
-        [Fact] // J3
+        [Fact]
         public void SplashOpensLandingWithSchoolMenuAndFooterAndDoubleBackExits()
         {
             string screen = s.Screen;
@@ -47,22 +47,22 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("(app exited)", s.Do("back"));
         }
 
-        [Fact] // J3 branches: no footer page, mandatory update → store
+        [Fact] // no footer page, mandatory update → store
         public void LandingHidesFooterWhenNoneAndSendsMandatoryUpdateToStore()
         {
-            Main("UPDATE User_Registration SET IsFooter = 0 WHERE cMenuCode = '101'");
+            Execute("UPDATE User_Registration SET IsFooter = 0 WHERE cMenuCode = '101'");
             s.Restart();
             Assert.Contains("#linearLayout2 LinearLayout (gone)", s.Screen);
             Assert.Contains("#ViewBar1 View (gone)", s.Screen);
 
-            Main("UPDATE APP_Version SET nVersionCode = 2");
+            Execute("UPDATE APP_Version SET nVersionCode = 2");
             s.Restart();
             Assert.Contains("dialog: Mandatory Updates Available", s.Screen);
             Assert.Contains("dialog: Mandatory Updates Available", s.Do("back")); // not cancelable
             Assert.Contains("market://details?id=com.nordario.jaltevex", s.Do("dialog Update Now"));
         }
 
-        [Fact] // J4
+        [Fact]
         public void RememberedLoginGoesStraightToHomeAfterRestart()
         {
             Assert.Contains("== LoginActivity ==", s.Do("click btnSearch"));
@@ -71,7 +71,7 @@ namespace JalteVex.Tests
             Assert.Contains("== ADM_Home_Act ==", s.Do("click btnSearch"));
         }
 
-        [Fact] // J4 branches: a remembered campus login opens the online software; a changed password falls back to the login page
+        [Fact] // a remembered campus login opens the online software; a changed password falls back to the login page
         public void RememberedCampusLoginAndStalePasswordBranches()
         {
             Assert.Contains("== wvOnlineSoftwareActivity ==", Login("CAMPUS1", "Campus@1", true));
@@ -79,12 +79,12 @@ namespace JalteVex.Tests
             Assert.Contains("== wvOnlineSoftwareActivity ==", s.Do("click btnSearch"));
 
             Login("EMP1", "Emp@1234");
-            Main("UPDATE APP_Users SET cPassword = 'Other@123' WHERE cUserID = 'EMP1'");
+            Execute("UPDATE APP_Users SET cPassword = 'Other@123' WHERE cUserID = 'EMP1'");
             s.Restart();
             Assert.Contains("== LoginActivity ==", s.Do("click btnSearch"));
         }
 
-        [Fact] // J5
+        [Fact]
         public void DefaultLoginReachesEachRolesHome()
         {
             Assert.Contains("== ADM_Home_Act ==", Login("ADMIN", "Admin@123"));
@@ -92,7 +92,7 @@ namespace JalteVex.Tests
             Assert.Contains("== STUD_Home_Act ==", Login("STU1", "Stu@1234"));
         }
 
-        [Fact] // J5 refusals: another device, invalid user, back to landing, no Play services, no internet
+        [Fact] // refusals: another device, invalid user, back to landing, no Play services, no internet
         public void DefaultLoginRefusals()
         {
             Assert.Contains("dialog: Login failed | User already LogedIn in another device", Login("EMP2", "Emp@1234"));
@@ -111,7 +111,7 @@ namespace JalteVex.Tests
             Assert.Contains("(app exited)", s.Do("dialog OK"));
         }
 
-        [Fact] // J6
+        [Fact]
         public void CampusLoginGivesEachOfItsFourAnswers()
         {
             string screen = Login("CAMPUS1", "Campus@1", true);
@@ -127,7 +127,7 @@ namespace JalteVex.Tests
             Assert.Contains("dialog: Login failed | User ID and Password is invalid.", Login("CAMPUS1", "wrong", true));
         }
 
-        [Fact] // J7
+        [Fact]
         public void ForgotPasswordResetsItAndTheUserLogsInWithTheNewOne()
         {
             s.Do("start LoginActivity");
@@ -144,7 +144,7 @@ namespace JalteVex.Tests
             Assert.Contains("== STUD_Home_Act ==", s.Do("click login_button"));
         }
 
-        [Fact] // J7 warnings: empty fields, wrong mobile number, admin not reset, new password rules
+        [Fact] // warnings: empty fields, wrong mobile number, admin not reset, new password rules
         public void ForgotAndResetPasswordWarnings()
         {
             s.Do("start ForgotPasswordActivity");
@@ -174,7 +174,7 @@ namespace JalteVex.Tests
             Assert.Equal("Emp@1234", s.Service.Db.Scalar("nordario_myschool", "SELECT cPassword FROM APP_Users WHERE cUserID = 'EMP1'"));
         }
 
-        [Fact] // J42
+        [Fact]
         public void ConnectionWatchEndsTheAppWhenOffline()
         {
             Assert.Contains("== ADM_Home_Act ==", Login("ADMIN", "Admin@123"));

@@ -1,4 +1,4 @@
-// Jobs J30-J41: the student screens, the payment and web pages, the campus login's QR scan and Firebase, run through the host against the service replacement.
+// The student screens, the payment and web pages, the campus login's QR scan and Firebase, run through the host against the service replacement.
 using System;
 using System.Linq;
 using System.Security.Cryptography;
@@ -29,7 +29,7 @@ namespace JalteVex.Tests
 
         object Sql(string sql, params object[] args) => s.Service.Db.Scalar("nordario_myschool", sql, args);
 
-        [Fact] // J30
+        [Fact]
         public void StudentHomeOpensEveryScreenLinksLogsOutAndExitsOnDoubleBack()
         {
             Assert.Contains("== STUD_Home_Act ==", Login("STU1", "Stu@1234"));
@@ -56,7 +56,7 @@ namespace JalteVex.Tests
             Assert.Contains("== LoginActivity ==", s.Do("click ibLogout"));
         }
 
-        [Fact] // J31: the class's diary, newest first, without the notifications
+        [Fact] // the class's diary, newest first, without the notifications
         public void DiaryShowsTheClassDiary()
         {
             Login("STU1", "Stu@1234");
@@ -66,7 +66,7 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("ANNUAL DAY", diary);
         }
 
-        [Fact] // J32
+        [Fact]
         public void ExamResultShowsMarksPerExamWithTotal()
         {
             Login("STU1", "Stu@1234");
@@ -74,7 +74,7 @@ namespace JalteVex.Tests
             foreach (var t in new[] { "HALF YEARLY", "ENGLISH : 84", "MATHEMATICS : 88", "HINDI : 74", "Total :246" }) Assert.Contains(t, result);
         }
 
-        [Fact] // J33
+        [Fact]
         public void ExamTimeTableGroupsSubjectsByExam()
         {
             Login("STU1", "Stu@1234");
@@ -85,7 +85,7 @@ namespace JalteVex.Tests
             Assert.Contains("TERM 1", table);
         }
 
-        [Fact] // J35: sent to all, to the student's class or to the student; not another class's, not the diary
+        [Fact] // sent to all, to the student's class or to the student; not another class's, not the diary
         public void NotificationsShowWhatTheStudentWasSent()
         {
             s.Service.Db.Execute("nordario_myschool", "INSERT INTO MySSTNotificationMaster(cSubject,cMessage,cNotifyType,nClientID,nCampusID,cSession,dEntryDate,IS_Diary) " +
@@ -97,7 +97,7 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("II-A TRIP", notes);
         }
 
-        [Fact] // J31-J33, J35 with no rows
+        [Fact] // diary, exam result, time table and notifications with no rows
         public void ScreensWithoutRowsSayNoRecord()
         {
             s.Service.Db.Execute("My101", "DELETE FROM ExamMarks; DELETE FROM ExamTimeTable");
@@ -110,7 +110,7 @@ namespace JalteVex.Tests
             }
         }
 
-        [Fact] // J34
+        [Fact]
         public void TodaysNotesOpenThePdfAndTheVideo()
         {
             Login("STU1", "Stu@1234");
@@ -138,7 +138,7 @@ namespace JalteVex.Tests
             Assert.Equal(Android.Content.PM.ScreenOrientation.Portrait, s.Host.Current.RequestedOrientation);
         }
 
-        [Fact] // J36
+        [Fact]
         public void ClassTestAndExamMarksPagesCarryTheEncodedUid()
         {
             Login("STU1", "Stu@1234");
@@ -155,7 +155,7 @@ namespace JalteVex.Tests
             protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data) { if (resultCode == Result.Ok) Got = data; }
         }
 
-        [Fact] // J37
+        [Fact]
         public void PaymentPageLoadsOrPostsPerGatewayAndHandsTheResultBack()
         {
             Assert.Contains("url=http://pay.example/atom\"", s.Do("start STUD_WebViewActivity pGateway=ATOM pWebURL=http://pay.example/atom"));
@@ -182,7 +182,7 @@ namespace JalteVex.Tests
             Assert.Equal("TXN_SUCCESS", PayCaller.Got?.GetStringExtra("Result"));
         }
 
-        [Fact] // J38
+        [Fact]
         public void OuterPageShowsTheLinkAndFollowsLinksInside()
         {
             Login("STU1", "Stu@1234");
@@ -191,7 +191,7 @@ namespace JalteVex.Tests
             Assert.Contains("== STUD_Home_Act ==", s.Do("back"));
         }
 
-        [Fact] // J39 and the QR scanner (campus login 0000)
+        [Fact] // the campus online software and the QR scanner (campus login 0000)
         public void CampusScanGoesOnToTheOnlineSoftware()
         {
             var scanner = Login("CAMPUS2", "Campus@2", true);
@@ -225,7 +225,7 @@ namespace JalteVex.Tests
             Assert.DoesNotContain("(app exited)", s.Do("back"));
         }
 
-        [Fact] // J40
+        [Fact]
         public void PushNotificationOpensTheScreenOfItsType()
         {
             Login("STU1", "Stu@1234");
@@ -238,7 +238,7 @@ namespace JalteVex.Tests
             Assert.Contains("== STUD_NotificationActivity ==", s.Do("open-notification 1"));
         }
 
-        [Fact] // J40: a message that arrives after logout; the service finds nothing for no user
+        [Fact] // a message that arrives after logout; the service finds nothing for no user
         public void DiaryNotificationTappedAfterLogoutShowsTheEmptyDiary()
         {
             Login("STU1", "Stu@1234");
@@ -249,7 +249,7 @@ namespace JalteVex.Tests
             Assert.Contains("Now record not available.", diary);
         }
 
-        [Fact] // J41
+        [Fact]
         public void TokenRefreshReachesTheServiceOnlyForALoggedInUserAndCarriesPushes()
         {
             s.Do("token tok-before-login");
