@@ -7,7 +7,7 @@ using System.Data;
 namespace JalteVex
 {
     /// <summary>
-    /// The added admin screens: back to ADM_Home_Act, the campus's classes and lists of the school database.
+    /// The admin screens on this base: back to ADM_Home_Act, the campus's classes and lists of the school database.
     /// </summary>
     public abstract class ADM_BaseActivity : BaseActivity
     {

@@ -9,7 +9,7 @@ using System.Timers;
 namespace JalteVex
 {
     /// <summary>
-    /// What the added admin and employee screens share: the timer connection watch, the logout button, the progress dialog and the way back.
+    /// What the admin and employee screens built on it share: the timer connection watch, the logout button, the progress dialog and the way back.
     /// </summary>
     public abstract class BaseActivity : Activity
     {
@@ -88,8 +88,8 @@ namespace JalteVex
                 RunOnUiThread(async () =>
                 {
                     HideLoadingMessage();
-                    string myconn = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
-                    if ("OK" == myconn)
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
+                    if ("OK" == result)
                     {
                         FinishAffinity();
                         Java.Lang.JavaSystem.Exit(0);
