@@ -59,7 +59,6 @@ namespace Android.App
             }
         }
 
-        // App work is dropped once the app has exited; the host's own work (Run) still runs.
         static int hooked;
 
         // Runs before any handler already there (a test runner's would end the process).
@@ -85,6 +84,7 @@ namespace Android.App
             Exit();
         }
 
+        // App work is dropped once the app has exited; the host's own work (Run) still runs.
         public void Post(Action a) => Enqueue(() => { if (!Exited) a(); });
 
         void Enqueue(Action a) { lastWork = DateTime.Now; try { queue.Add(a); } catch (InvalidOperationException) { } }

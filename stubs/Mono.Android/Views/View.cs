@@ -68,15 +68,15 @@ namespace Android.Views
             if (!Enabled) s.Add("disabled");
             return s.Count > 0 ? " (" + string.Join(", ", s) + ")" : "";
         }
-        internal virtual string Text0 => null;
+        internal virtual string ScreenText => null;
         internal virtual void Rows(StringBuilder sb, string indent) { }
 
         public void Dump(StringBuilder sb, string indent)
         {
             var name = Id > 0 ? Device.Current?.ResourceName("Id", Id) : null;
-            bool line = name != null || !string.IsNullOrEmpty(Text0);
+            bool line = name != null || !string.IsNullOrEmpty(ScreenText);
             if (line) sb.Append(indent).Append(name != null ? "#" + name + " " : "").Append(GetType().Name)
-                .Append(Text0 != null ? " \"" + Text0 + "\"" : "").Append(State()).Append('\n');
+                .Append(ScreenText != null ? " \"" + ScreenText + "\"" : "").Append(State()).Append('\n');
             if (Visibility != ViewStates.Visible) return;
             Rows(sb, indent + "  ");
             if (this is ViewGroup g) foreach (var c in g.Children.ToArray()) c.Dump(sb, line ? indent + "  " : indent);

@@ -50,7 +50,7 @@ namespace Android.Webkit
         public void StartDownload(string url, string mimetype) =>
             Download?.Invoke(this, new DownloadEventArgs(url, Settings.UserAgentString, "attachment", mimetype));
 
-        internal override string Text0 => Url == null ? "" : "url=" + Url + (PostData != null ? " post=" + PostData : "");
+        internal override string ScreenText => Url == null ? "" : "url=" + Url + (PostData != null ? " post=" + PostData : "");
     }
 
     public partial class DownloadEventArgs : EventArgs

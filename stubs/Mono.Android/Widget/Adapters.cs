@@ -98,7 +98,7 @@ namespace Android.Widget
         internal string RowText(int position)
         {
             var v = Row(position);
-            return string.Join(" | ", v.All().Where(x => x.Visibility == ViewStates.Visible).Select(x => x.Text0).Where(t => !string.IsNullOrEmpty(t)));
+            return string.Join(" | ", v.All().Where(x => x.Visibility == ViewStates.Visible).Select(x => x.ScreenText).Where(t => !string.IsNullOrEmpty(t)));
         }
 
         public partial class ItemClickEventArgs : EventArgs
@@ -129,7 +129,7 @@ namespace Android.Widget
                 if (value != null && value.Count > 0) App.Device.Current.Post(() => { if (RawAdapter == value && SelectedItemPosition < 0) SetSelection(0); });
             }
         }
-        internal override string Text0 => SelectedItemPosition >= 0 ? RowText(SelectedItemPosition) : "";
+        internal override string ScreenText => SelectedItemPosition >= 0 ? RowText(SelectedItemPosition) : "";
         internal override void Rows(StringBuilder sb, string indent)
         {
             if (RawAdapter == null) return;
@@ -234,7 +234,7 @@ namespace Android.Widget
             }
         }
 
-        static string Texts(View v) => string.Join(" | ", v.All().Where(x => x.Visibility == ViewStates.Visible).Select(x => x.Text0).Where(t => !string.IsNullOrEmpty(t)));
+        static string Texts(View v) => string.Join(" | ", v.All().Where(x => x.Visibility == ViewStates.Visible).Select(x => x.ScreenText).Where(t => !string.IsNullOrEmpty(t)));
 
         public partial class GroupExpandEventArgs : EventArgs { public GroupExpandEventArgs(int g) { GroupPosition = g; } public int GroupPosition { get; } }
         public partial class GroupCollapseEventArgs : EventArgs { public GroupCollapseEventArgs(int g) { GroupPosition = g; } public int GroupPosition { get; } }

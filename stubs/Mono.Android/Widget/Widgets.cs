@@ -27,7 +27,7 @@ namespace Android.Widget
         public Android.Text.Util.MatchOptions AutoLinkMask { get; set; }
         public bool LinksClickable { get; set; }
         public void SetLinkTextColor(Color color) { }
-        internal override string Text0 => Text;
+        internal override string ScreenText => Text;
     }
 
     public partial class EditText : TextView
