@@ -23,7 +23,7 @@ namespace NorteNix.Datatypes.UI
             }
             set
             {
-                base.Content = value; ;
+                base.Content = value;
             }
         }
     }
