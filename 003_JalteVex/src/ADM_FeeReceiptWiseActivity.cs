@@ -136,8 +136,7 @@ namespace JalteVex
             timer.Dispose();
             timer.Stop();
 
-            Intent ADMFinHomeActivity = new Intent(this, typeof(ADM_Home_Act));
-            StartActivity(ADMFinHomeActivity);
+            StartActivity(new Intent(this, typeof(ADM_Home_Act)));
         }
         private async void CheckConnection(object sender, System.Timers.ElapsedEventArgs e)
         {

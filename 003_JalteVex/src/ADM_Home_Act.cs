@@ -31,7 +31,7 @@ namespace JalteVex
             objclsGlobal = new clsGlobal();
             objclsGlobal.gfnc_SetWebsiteLinks();
 
-            ImageButton imgbtnSendSMSSMS = (ImageButton)FindViewById(Resource.Id.imgbtnSendSMS);
+            ImageButton imgbtnSendSMS = (ImageButton)FindViewById(Resource.Id.imgbtnSendSMS);
             ImageButton imgbtnStudent = (ImageButton)FindViewById(Resource.Id.imgbtnStudent);
             ImageButton imgbtnEmployee = (ImageButton)FindViewById(Resource.Id.imgbtnEmployee);
             ImageButton imgbtnReceipt = (ImageButton)FindViewById(Resource.Id.imgbtnReceipt);
@@ -66,7 +66,7 @@ namespace JalteVex
                 
             };
 
-            imgbtnSendSMSSMS.Click += delegate
+            imgbtnSendSMS.Click += delegate
             {
                 this.timer.Dispose();
                 this.timer.Stop();
@@ -183,9 +183,9 @@ namespace JalteVex
             {
                 this.RunOnUiThread(async () =>
                 {
-                    string switcch = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK");
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK");
 
-                    switch (switcch)
+                    switch (result)
                     {
                         case "OK":
                             FinishAffinity();

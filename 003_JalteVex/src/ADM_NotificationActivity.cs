@@ -199,7 +199,7 @@ namespace JalteVex
                 else
                 {
                     string[] pStudSessionIDs = Intent.GetStringArrayExtra("pStudSessionIDs");
-                    string pNotificationClassIds = Intent.GetStringExtra("pStrStudSessionIDs");
+                    string pNotificationStudSessionIds = Intent.GetStringExtra("pStrStudSessionIDs");
                     if (pStudSessionIDs != null)
                     {
                         if (pStudSessionIDs.Length == 0)
@@ -217,9 +217,9 @@ namespace JalteVex
 
                     if (objclsGlobal.ExecuteQuery("INSERT INTO MySSTNotificationMaster(cSubject,cMessage,cNotifyType,nClientID,nCampusID,cSession,dEntryDate,IS_Diary,nEmpID,cRefID) VALUES('" + txtSubject.Text.ToUpper().Replace("'", "''") + "','" + txtMessage.Text.Replace("'", "''") + "','NTS'," + objclsGlobal.GetCurrentClientID() + "," + objclsGlobal.GetCurrentCampusID().ToString() + ",'" + objclsGlobal.GetCurrentSession() + "',GETDATE(),0,0,'" + refid + "')", "nordario_myschool") == true)
                     {
-                        Int64 nNotificationIdForClass = 0;
-                        nNotificationIdForClass = objclsGlobal.GetSingleInt64ValueByQuery("SELECT nNotifyID FROM MySSTNotificationMaster WHERE nClientID=" + objclsGlobal.GetCurrentClientID() + " AND nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " AND cRefID='" + refid + "' AND ISNULL(IS_Diary,0)=0 AND ISNULL(nEmpID,0)=0", "nordario_myschool");
-                        if (nNotificationIdForClass > 0)
+                        Int64 nNotificationIdForStudent = 0;
+                        nNotificationIdForStudent = objclsGlobal.GetSingleInt64ValueByQuery("SELECT nNotifyID FROM MySSTNotificationMaster WHERE nClientID=" + objclsGlobal.GetCurrentClientID() + " AND nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " AND cRefID='" + refid + "' AND ISNULL(IS_Diary,0)=0 AND ISNULL(nEmpID,0)=0", "nordario_myschool");
+                        if (nNotificationIdForStudent > 0)
                         {
                             for (int id = 0; id <= pStudSessionIDs.Length - 1; id++)
                             {
@@ -228,10 +228,10 @@ namespace JalteVex
                                 {
                                     continue;
                                 }
-                                objclsGlobal.ExecuteQuery("INSERT INTO MySSTNotificationDetails(nNotifyID,nClassID,nStudentInSessionId) VALUES(" + nNotificationIdForClass + ",0," + nStudentInSessionId.ToString() + ")", "nordario_myschool");
+                                objclsGlobal.ExecuteQuery("INSERT INTO MySSTNotificationDetails(nNotifyID,nClassID,nStudentInSessionId) VALUES(" + nNotificationIdForStudent + ",0," + nStudentInSessionId.ToString() + ")", "nordario_myschool");
                             }
 
-                            objclsStudentGernal.gfnc_SendGCM_NotificationToStudent(pNotificationClassIds, txtSubject.Text.ToUpper(), txtMessage.Text, "SCHOOL_NOTIFY");
+                            objclsStudentGernal.gfnc_SendGCM_NotificationToStudent(pNotificationStudSessionIds, txtSubject.Text.ToUpper(), txtMessage.Text, "SCHOOL_NOTIFY");
                             AlertMsg("Success", "Notification Send Successfuly");
                         }
                         else
@@ -306,7 +306,7 @@ namespace JalteVex
                     string strYes = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
                     switch (strYes)
                     {
-                        case string str when str == "OK":
+                        case "OK":
                             FinishAffinity();
                             Java.Lang.JavaSystem.Exit(0);
                             break;
@@ -335,19 +335,19 @@ namespace JalteVex
                 {
                     if (pClassIDs.Count() > 0)
                     {
-                        string result0 = string.Empty;
+                        string pClassIDList = string.Empty;
                         for (int i = 0; i <= pClassIDs.Length - 1; i++)
                         {
                             long nClassID;
                             if (long.TryParse(pClassIDs[i], out nClassID))
                             {
-                                result0 = result0 + nClassID.ToString() + ",";
+                                pClassIDList = pClassIDList + nClassID.ToString() + ",";
                             }
                         }
-                        if (result0.Length > 0)
+                        if (pClassIDList.Length > 0)
                         {
-                            result0 = result0.Remove(result0.Length - 1, 1);
-                            txtStudentCount.Text = "No. of Student : " + objclsGlobal.GetSingleInt64ValueByQuery("SELECT ISNULL(COUNT(nStudentInSessionId),0) AS pCount FROM GetStudentFullName WHERE nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " AND cSession='" + objclsGlobal.GetCurrentSession() + "' AND nClassID IN(" + result0 + ") AND bCancelflag<>1", "My" + objclsGlobal.GetCurrentClientID());
+                            pClassIDList = pClassIDList.Remove(pClassIDList.Length - 1, 1);
+                            txtStudentCount.Text = "No. of Student : " + objclsGlobal.GetSingleInt64ValueByQuery("SELECT ISNULL(COUNT(nStudentInSessionId),0) AS pCount FROM GetStudentFullName WHERE nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " AND cSession='" + objclsGlobal.GetCurrentSession() + "' AND nClassID IN(" + pClassIDList + ") AND bCancelflag<>1", "My" + objclsGlobal.GetCurrentClientID());
                         }
                     }
                 }

@@ -141,7 +141,7 @@ namespace JalteVex
                     string strYes = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
                     switch (strYes)
                     {
-                        case string str when str == "OK":
+                        case "OK":
                             FinishAffinity();
                             Java.Lang.JavaSystem.Exit(0);
                             break;

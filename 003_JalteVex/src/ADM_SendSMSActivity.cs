@@ -31,7 +31,7 @@ using System.Timers;
 
 namespace JalteVex
 {
-    [ActivityAttribute(Label = "ADMSendSMSActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
+    [Activity(Label = "ADMSendSMSActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
     public class ADM_SendSMSActivity : Activity
     {
         clsGlobal objclsGlobal;
@@ -226,8 +226,8 @@ namespace JalteVex
             {
                 RunOnUiThread(async () =>
                 {
-                    string myconn = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
-                    if ("OK" == myconn) 
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
+                    if ("OK" == result) 
                     {
                         FinishAffinity();
                         Java.Lang.JavaSystem.Exit(0);

@@ -12,11 +12,11 @@ using Android.Text;
 
 namespace JalteVex
 {
-    [ActivityAttribute(Label = "ADMSettingActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
+    [Activity(Label = "ADMSettingActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
     public class ADM_SettingActivity : Activity
     {
         clsGlobal objclsGlobal;
-        private ISharedPreferences prefs = global::Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
+        private ISharedPreferences prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
         System.Timers.Timer timer = new System.Timers.Timer();
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -116,8 +116,8 @@ namespace JalteVex
             {
                 RunOnUiThread(async () =>
                 {
-                    string myconn = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
-                    if ("OK" == myconn)
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
+                    if ("OK" == result)
                     {
                         FinishAffinity();
                         Java.Lang.JavaSystem.Exit(0);

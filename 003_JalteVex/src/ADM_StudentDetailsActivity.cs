@@ -14,7 +14,7 @@ using System.Timers;
 
 namespace JalteVex
 {
-    [ActivityAttribute(Label = "ADMStudentDetailsActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
+    [Activity(Label = "ADMStudentDetailsActivity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
     public class ADM_StudentDetailsActivity : Activity
     {
         private ExpandableListAdapter listAdapter;
@@ -33,7 +33,7 @@ namespace JalteVex
         private int pTotalGirl;
         private string pSearchCriteria="";
         private string rpt_Criteria = "";
-        private ISharedPreferences prefs = global::Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
+        private ISharedPreferences prefs = Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(Android.App.Application.Context);
         System.Timers.Timer timer = new System.Timers.Timer();
 
         protected override void OnCreate(Bundle savedInstanceState)
@@ -86,7 +86,7 @@ namespace JalteVex
             expListView.GroupExpand += (object sender, ExpandableListView.GroupExpandEventArgs e) =>
             {
                 if (e.GroupPosition != previousGroup)
-                    expListView.CollapseGroup((int)previousGroup);
+                    expListView.CollapseGroup(previousGroup);
                 previousGroup = e.GroupPosition;
             };
 
@@ -125,28 +125,28 @@ namespace JalteVex
 
                     for (int i = 0; i < TempDT.Rows.Count; i++)
                     {
-                        DataRow dr_EmpData = TempDT.Rows[i];
-                        listDataHeader.Add("S.R.No. :" + dr_EmpData["Scholar No"].ToString() + " (" + dr_EmpData["Student Name"].ToString() + ")");
+                        DataRow dr_StudData = TempDT.Rows[i];
+                        listDataHeader.Add("S.R.No. :" + dr_StudData["Scholar No"].ToString() + " (" + dr_StudData["Student Name"].ToString() + ")");
                         string pGender = "";
-                        if (dr_EmpData["cGender"].ToString() == "M")
+                        if (dr_StudData["cGender"].ToString() == "M")
                         {
                             pGender = "Male";
                             pTotalBoy++;
                         }
-                        else if (dr_EmpData["cGender"].ToString() == "F")
+                        else if (dr_StudData["cGender"].ToString() == "F")
                         {
                             pGender = "Female";
                             pTotalGirl++;
                         }
                         List<string> childItemList = new List<string>();
 
-                        childItemList.Add("Class : " + dr_EmpData["Curr. Class"].ToString());
+                        childItemList.Add("Class : " + dr_StudData["Curr. Class"].ToString());
                         childItemList.Add("Gender : " + pGender);
-                        childItemList.Add("Father's Name : " + dr_EmpData["Father Name"].ToString());
+                        childItemList.Add("Father's Name : " + dr_StudData["Father Name"].ToString());
                         string pDOB = "N/A";
-                        if (dr_EmpData["DOB"] != null && dr_EmpData["DOB"].ToString() != "")
+                        if (dr_StudData["DOB"] != null && dr_StudData["DOB"].ToString() != "")
                         {
-                            var d = Convert.ToDateTime(dr_EmpData["DOB"].ToString());
+                            var d = Convert.ToDateTime(dr_StudData["DOB"].ToString());
                             d = d.Date;
                             pDOB = d.ToString("dd-MMM-yyyy");
                             if (pDOB.Trim() == "01-Jan-1900")
@@ -157,9 +157,9 @@ namespace JalteVex
                         childItemList.Add("Date of Birth : " + pDOB);
 
                         string pDOA = "N/A";
-                        if (dr_EmpData["DOA"] != null && dr_EmpData["DOA"].ToString() != "")
+                        if (dr_StudData["DOA"] != null && dr_StudData["DOA"].ToString() != "")
                         {
-                            var d1 = Convert.ToDateTime(dr_EmpData["DOA"].ToString());
+                            var d1 = Convert.ToDateTime(dr_StudData["DOA"].ToString());
                             d1 = d1.Date;
                             pDOA = d1.ToString("dd-MMM-yyyy");
                             if (pDOA.Trim() == "01-Jan-1900")
@@ -169,8 +169,8 @@ namespace JalteVex
                         }
                         childItemList.Add("Date of Admision : " + pDOA);
                         
-                        childItemList.Add("Mobile No. : " + dr_EmpData["Mobile No"].ToString());
-                        childItemList.Add("Address : " + dr_EmpData["Address"].ToString());
+                        childItemList.Add("Mobile No. : " + dr_StudData["Mobile No"].ToString());
+                        childItemList.Add("Address : " + dr_StudData["Address"].ToString());
 
                         listDataChild.Add(listDataHeader[i], childItemList);
                     }
@@ -244,8 +244,8 @@ namespace JalteVex
                 RunOnUiThread(async () =>
                 {
                     HideLoadingMessage();
-                    string myconn = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
-                    if ("OK" == myconn)
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
+                    if ("OK" == result)
                     {
                         FinishAffinity();
                         Java.Lang.JavaSystem.Exit(0);
@@ -261,13 +261,13 @@ namespace JalteVex
 
                 string Order = " ORDER BY nClassLevelID,cClassName,cStudentName,cFatherName";
                 pSearchCriteria = " WHERE nStudentID > 0 AND nCampusID=" + objclsGlobal.GetCurrentCampusID().ToString() + " AND cSession='" + objclsGlobal.GetCurrentSession() + "' ";
-                string rpt_DateCriteria = "";
+                string rpt_FilterCriteria = "";
                 if (Intent.GetStringExtra("pSearchCriteria") != null)
                 {
-                    rpt_DateCriteria = Intent.GetStringExtra("pSearchCriteria");
-                    if (rpt_DateCriteria.Length > 0)
+                    rpt_FilterCriteria = Intent.GetStringExtra("pSearchCriteria");
+                    if (rpt_FilterCriteria.Length > 0)
                     {
-                        pSearchCriteria += rpt_DateCriteria;
+                        pSearchCriteria += rpt_FilterCriteria;
                     }
                     else
                     {

@@ -127,7 +127,6 @@ namespace JalteVex
             TempDT = objclsAdminGernal.GetTrialBalanceBook(pCompanyID);
             StringBuilder pSBMessage;
 
-            Boolean blnFirst = false;
             LinearLayout MainLayout = FindViewById<LinearLayout>(Resource.Id.linearTBMain);
 
             this.RunOnUiThread(() =>
@@ -155,18 +154,18 @@ namespace JalteVex
                         LinearLayout linear1_item1_Part = new LinearLayout(this);
                         linear1_item1_Part.SetPadding(0, 0, 0, 10);
 
-                        TextView txt_Section = new TextView(this);
-                        txt_Section.TextSize = 15;
-                        txt_Section.SetTextColor(Color.Black);
-                        txt_Section.Text = drTable["Particulars"].ToString() + " (" + drTable["Group"].ToString() + ")";
+                        TextView txt_Particulars = new TextView(this);
+                        txt_Particulars.TextSize = 15;
+                        txt_Particulars.SetTextColor(Color.Black);
+                        txt_Particulars.Text = drTable["Particulars"].ToString() + " (" + drTable["Group"].ToString() + ")";
 
-                        linear1_item1_Part.AddView(txt_Section);
+                        linear1_item1_Part.AddView(txt_Particulars);
                         linear1.AddView(linear1_item1_Part);
 
                         LinearLayout linear1_item2_Part = new LinearLayout(this);
                         linear1_item2_Part.SetPadding(0, 0, 0, 10);
 
-                        TextView txt_Publisher_ = new TextView(this);
+                        TextView txt_Amounts = new TextView(this);
 
                         pSBMessage.Append("OP.BAL (DR) : " + drTable["OP.BAL.DR."].ToString());
                         pSBMessage.Append(System.Environment.NewLine);
@@ -176,10 +175,10 @@ namespace JalteVex
                         pSBMessage.Append(System.Environment.NewLine);
                         pSBMessage.Append("AMOUNT (CR) : " + drTable["CR.Amount"].ToString());
 
-                        txt_Publisher_.Text = pSBMessage.ToString();
-                        txt_Publisher_.TextSize = 12;
+                        txt_Amounts.Text = pSBMessage.ToString();
+                        txt_Amounts.TextSize = 12;
 
-                        linear1_item2_Part.AddView(txt_Publisher_);
+                        linear1_item2_Part.AddView(txt_Amounts);
                         linear1.AddView(linear1_item2_Part);
 
                         LinearLayout linear1_item3_Part = new LinearLayout(this);
@@ -194,10 +193,10 @@ namespace JalteVex
 
                         MainLayout.AddView(linear1);
 
-                        Android.Views.View viewSurpri = new Android.Views.View(this);
-                        viewSurpri.SetMinimumHeight(10);
+                        Android.Views.View viewSpacer = new Android.Views.View(this);
+                        viewSpacer.SetMinimumHeight(10);
 
-                        MainLayout.AddView(viewSurpri);
+                        MainLayout.AddView(viewSpacer);
                     }
                 });
             }
@@ -209,9 +208,9 @@ namespace JalteVex
                 this.RunOnUiThread(async () =>
                 {
                     HideLoadingMessage();
-                    string switcch = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK");
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK");
 
-                    switch (switcch)
+                    switch (result)
                     {
                         case "OK":
                             FinishAffinity();

@@ -178,13 +178,12 @@ namespace JalteVex
 
         private async void CheckConnection(object sender, System.Timers.ElapsedEventArgs e)
         {
-            bool InternalCheck = clsGlobal.gfnc_CheckInternet();
-            if (InternalCheck == false)
+            if (!clsGlobal.gfnc_CheckInternet())
             {
                 RunOnUiThread(async () =>
                 {
-                    string strclsCheckOnlineUser = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true); ;
-                    if ("OK" == strclsCheckOnlineUser)
+                    string result = await clsGlobal.DialogMSG(this, "No Internet Connection", "Make sure that Wi-Fi or mobile data is turned On, then try again.", "OK", "", true);
+                    if ("OK" == result)
                     {
                         FinishAffinity();
                         Java.Lang.JavaSystem.Exit(0);

@@ -92,7 +92,7 @@ namespace JalteVex
                     AlertMsg("Warning", "No Student Selected");
                     return;
                 }
-                if (etxMarks.Text.Trim() != "" && !decimal.TryParse(etxMarks.Text.Trim(), out decimal pMarks))
+                if (etxMarks.Text.Trim() != "" && !decimal.TryParse(etxMarks.Text.Trim(), out _))
                 {
                     AlertMsg("Warning", "Please Enter Valid Marks");
                     return;

@@ -11,7 +11,7 @@ namespace JalteVex
     [Activity(Label = "QR_Scanner_Activity", Icon = "@drawable/icon", Theme = "@style/MyTheme")]
     public class QR_Scanner_Activity : Activity
     {
-        public static int QRSCAN_RESULTCODE = 2;
+        public static int QRSCAN_REQUESTCODE = 2;
         clsGlobal objclsGlobal;
         ISharedPreferences prefs;
         Timer timer = new Timer();
@@ -35,12 +35,12 @@ namespace JalteVex
         {
             Intent intent = new Intent("com.google.zxing.client.android.SCAN");
             intent.PutExtra("SCAN_MODE", "QR_CODE_MODE");
-            StartActivityForResult(intent, QRSCAN_RESULTCODE);
+            StartActivityForResult(intent, QRSCAN_REQUESTCODE);
         }
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent data)
         {
-            if (requestCode != QRSCAN_RESULTCODE || resultCode != Result.Ok || data == null)
+            if (requestCode != QRSCAN_REQUESTCODE || resultCode != Result.Ok || data == null)
             {
                 return;
             }

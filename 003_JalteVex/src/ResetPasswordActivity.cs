@@ -20,7 +20,7 @@ namespace JalteVex
             SetContentView(Resource.Layout.ResetPassword);
 
             string pUserID = Intent.GetStringExtra("pUserID");
-            string pPWD = Intent.GetStringExtra("pPWD");
+            string pMobileNo = Intent.GetStringExtra("pPWD");
             Button btnSubmit = FindViewById<Button>(Resource.Id.btnSubmit);
 
             btnSubmit.Click += async delegate
@@ -50,7 +50,7 @@ namespace JalteVex
                     return;
                 }
                 objclsLogin = new clsLogin();
-                if (objclsLogin.UserForgotChangePWD(pUserID, pPWD, etxNewPassword.Text))
+                if (objclsLogin.UserForgotChangePWD(pUserID, pMobileNo, etxNewPassword.Text))
                 {
                     await clsGlobal.DialogMSG(this, "Success", "Password changed successfully", "OK", "", false);
                     StartActivity(typeof(LoginActivity));

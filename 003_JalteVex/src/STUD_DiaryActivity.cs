@@ -120,10 +120,10 @@ namespace JalteVex
 
                     #region "Child 3"
                     LinearLayout lnrMainNoteDetail2 = new LinearLayout(this);
-                    TextView txtTopicName = new TextView(this);
-                    txtTopicName.TextSize = 10;
-                    txtTopicName.Text = Convert.ToDateTime(drow["dEntryDate"]).ToString("dd-MMM-yyyy hh:mm tt");
-                    lnrMainNoteDetail2.AddView(txtTopicName);
+                    TextView txtDate = new TextView(this);
+                    txtDate.TextSize = 10;
+                    txtDate.Text = Convert.ToDateTime(drow["dEntryDate"]).ToString("dd-MMM-yyyy hh:mm tt");
+                    lnrMainNoteDetail2.AddView(txtDate);
                     lnrMainAllNote.AddView(lnrMainNoteDetail2);
                     #endregion
 

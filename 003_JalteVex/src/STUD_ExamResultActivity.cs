@@ -49,12 +49,12 @@ namespace JalteVex
                 editor.Apply();
                 StartActivity(typeof(LoginActivity));
             };
-            Thread TestThread = new Thread(delegate ()
+            Thread loadThread = new Thread(delegate ()
             {
                 FillExamResult();
                 HideLoadingMessage();
             });
-            TestThread.Start();
+            loadThread.Start();
 
         }
 

@@ -48,12 +48,12 @@ namespace JalteVex
                 StartActivity(typeof(LoginActivity));
             };
 
-            Thread TestThread = new Thread(delegate ()
+            Thread loadThread = new Thread(delegate ()
             {
                 FillExamTimeTable();
                 HideLoadingMessage();
             });
-            TestThread.Start();
+            loadThread.Start();
 
         }
 

@@ -29,11 +29,11 @@ namespace JalteVex
             objclsGlobal = new clsGlobal();
             string url = "http://www.login.campus-portal.example/StudentPanel/ViewExamMarks.aspx?id="+ System.Web.HttpUtility.UrlEncode(objclsGlobal.TripleDESEncode(objclsGlobal.GetUserData1Details("UID"), "YOUR_ENCRYPTION_KEY"));
 
-            Android.Webkit.WebView wvComplaintRegis = FindViewById<Android.Webkit.WebView>(Resource.Id.webView);
-            wvComplaintRegis.SetWebViewClient(new HybridWebViewClient());
+            Android.Webkit.WebView wvExamMarks = FindViewById<Android.Webkit.WebView>(Resource.Id.webView);
+            wvExamMarks.SetWebViewClient(new HybridWebViewClient());
 
-            wvComplaintRegis.Settings.JavaScriptEnabled = true;
-            wvComplaintRegis.LoadUrl(url);
+            wvExamMarks.Settings.JavaScriptEnabled = true;
+            wvExamMarks.LoadUrl(url);
         }
 
         public class HybridWebViewClient : WebViewClient

@@ -43,7 +43,7 @@ namespace JalteVex
             SetContentView(Resource.Layout.webview_more);
 
             prefs = Application.Context.GetSharedPreferences("PREF_NAME", FileCreationMode.Private);
-            bool ischeck1 = prefs.GetBoolean("REMEMBER", false);
+            bool blnRemember = prefs.GetBoolean("REMEMBER", false);
 
             TextView txtHeaderNote = FindViewById<TextView>(Resource.Id.txtHeaderNote);
 
@@ -114,7 +114,7 @@ namespace JalteVex
                     {
                         try
                         {
-                            if (ischeck1 == true)
+                            if (blnRemember == true)
                             {
                                 if (!string.IsNullOrEmpty(prefs.GetString("USER", "")) && !string.IsNullOrEmpty(prefs.GetString("PASS", "")))
                                 {
@@ -136,7 +136,6 @@ namespace JalteVex
                                     if (clsGlobal.IsPlayServicesAvailable(this))
                                     {
                                         objclsGlobal = new clsGlobal();
-                                        string pLoginType = prefs.GetString("LOGIN_TYPE", "");
 
                                         if (!string.IsNullOrEmpty(prefs.GetString("LOGIN_TYPE", "")) && prefs.GetString("LOGIN_TYPE", "") == "CAMPUS")
                                         {
