@@ -26,7 +26,7 @@ namespace JalteVex
         WebView WebViewOnlineSoftware;
         clsGlobal objclsGlobal;
 
-        public static int FILECHOOSER_RESULTCODE = 1;
+        public static int FILECHOOSER_REQUESTCODE = 1;
         public static IValueCallback mUploadMessage;
         public static IValueCallback mUploadCallbackAboveL;
 
@@ -105,7 +105,7 @@ namespace JalteVex
 
         protected override void OnActivityResult(int requestCode, [GeneratedEnum] Result resultCode, Intent intent)
         {
-            if (requestCode == FILECHOOSER_RESULTCODE)
+            if (requestCode == FILECHOOSER_REQUESTCODE)
             {
                 if (null == mUploadMessage)
                 {
@@ -151,7 +151,7 @@ namespace JalteVex
                 Intent intent = new Intent(Intent.ActionGetContent);
                 intent.AddCategory(Intent.CategoryOpenable);
                 intent.SetType("application/pdf");
-                activity.StartActivityForResult(Intent.CreateChooser(intent, "UploadPDF"), FILECHOOSER_RESULTCODE);
+                activity.StartActivityForResult(Intent.CreateChooser(intent, "UploadPDF"), FILECHOOSER_REQUESTCODE);
             }
 
         }
